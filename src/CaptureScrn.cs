@@ -1,0 +1,71 @@
+using UnityEngine;
+
+/// <summary>
+/// Hides the "buttons" object and saves a screenshot file without them.
+/// </summary>
+public class CaptureScrn : MonoBehaviour {
+
+    private static CaptureScrn instance;
+
+    public static CaptureScrn Instance
+    {
+        get {
+            // Making a MonoBehaviour with new gives an object that is not attached to any
+            // GameObject, so Start never runs on it and BtnHome stays unset.
+            if (CaptureScrn.instance == null)
+            {
+                CaptureScrn.instance = new CaptureScrn();
+            }
+            return instance; 
+        }
+    }
+
+        GameObject BtnHome;
+
+    // Use this for initialization
+	void Start () {
+
+        BtnHome = GameObject.Find("buttons");
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+    public void CaptureButtonUp()
+    {
+        CaptureScreen();
+    }
+
+    public void disableButtons()
+    {
+        BtnHome.SetActive(false);
+    }
+
+    public void enableButtons()
+    {
+        Debug.Log("btn visible");
+        BtnHome.SetActive(true);
+    }
+
+    public void CaptureScreen()
+    {
+        Debug.Log("hello");
+        // Buttons are hidden before the capture so they stay out of the image; nothing here shows
+        // them again.
+        disableButtons();
+        string filename = "screenshot.png";
+        Debug.Log("Inside the capture screen");
+        // A relative file name is saved under persistentDataPath, which is why that path is
+        // logged.
+        Application.CaptureScreenshot(filename);
+        Debug.Log("Application Data-->" + Application.persistentDataPath);
+    }
+
+    public void screenShotCapture()
+    {
+    }
+
+}

@@ -1,0 +1,16 @@
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common
+{
+	/// <summary>
+	/// IsLoaded lets a caller check readiness before ShowAdmobIntestetial.
+	/// </summary>
+	internal interface IGoogleMobileAdsInterstitialClient
+	{
+		void CreateInterstitialAd(string adUnitId);
+		void LoadAd(AdRequest request);
+		bool IsLoaded();
+		void ShowAdmobIntestetial();
+		void DestroyInterstitial();
+	}
+}

@@ -349,7 +349,7 @@ public class CollisionScript123 : MonoBehaviour {
 			GameManager.Instance.test2=false;
 			other1 = other.gameObject;
 			other.gameObject.transform.parent = gameObject.transform;
-			if (GameManager.Instance.targetitem1 && GameManager.Instance.test2) {
+			if (GameManager.Instance.targetitem1 && !(GameManager.Instance.test2)) {
 				Debug.Log ("level1");
 				other.gameObject.transform.localScale= new Vector2 (0.12f, 0.1f);
 				GameObject.Find("trueparticle").GetComponent<ParticleSystem>().Play();

@@ -2,6 +2,7 @@
 // them: names, tags, parents, components, the scripts' public fields and each button's target
 // and message. Engine scenes aren't written: the art is blank, and only sizes that a press or a
 // drop needs are given. Any other scene number loads an empty scene with its camera.
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -199,14 +200,7 @@ public static class Scenes
 	{
 		foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
 		{
-			GameObject go = null;
-			foreach (GameObject candidate in PlayerLoop.Objects)
-			{
-				if (go == null && candidate.name == field.Name)
-				{
-					go = candidate;
-				}
-			}
+			GameObject go = PlayerLoop.Objects.FirstOrDefault(o => o.name == field.Name);
 			if (go != null && field.GetValue(script) == null)
 			{
 				field.SetValue(script, field.FieldType == typeof(GameObject) ? go : (object)go.GetComponent(field.FieldType));

@@ -2,7 +2,6 @@
 // lookups, with Unity's deferred Destroy and its "a destroyed object equals null" rule.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {

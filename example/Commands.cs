@@ -101,7 +101,7 @@ public class Commands
 	}
 
 	/// <summary>The active object of that name, else an inactive one.</summary>
-	static GameObject Object(string name)
+	public static GameObject Object(string name)
 	{
 		GameObject go = GameObject.Find(name) ?? PlayerLoop.Objects.FirstOrDefault(o => o.name == name);
 		if (go == null)

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -39,10 +38,10 @@ static class Play
 		return output.ToString();
 	}
 
-	/// <summary>The object of that name, the active one first.</summary>
+	/// <summary>The object of that name, the active one first, as the commands find it.</summary>
 	public static GameObject Find(string name)
 	{
-		return PlayerLoop.Objects.Where(o => o.name == name).OrderBy(o => !o.activeInHierarchy).First();
+		return Commands.Object(name);
 	}
 
 	/// <summary>The object's world position is (x, y), to three places.</summary>

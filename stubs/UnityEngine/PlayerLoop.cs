@@ -62,6 +62,7 @@ namespace UnityEngine
 					Kill(go);
 				}
 			}
+			StopInactiveCoroutines();
 			overlapping.Clear();
 			pressed = null;
 			held = false;
@@ -418,6 +419,7 @@ namespace UnityEngine
 			if (t <= 0)
 			{
 				MarkDestroying(obj);
+				StopInactiveCoroutines();
 			}
 			destroys.Add(new KeyValuePair<Object, double>(obj, Now + t));
 		}
@@ -437,7 +439,6 @@ namespace UnityEngine
 					MarkDestroying(go.transform.GetChild(i).gameObject);
 				}
 			}
-			StopInactiveCoroutines();
 		}
 
 		static void EndOfFrame()
@@ -450,6 +451,7 @@ namespace UnityEngine
 					Kill(d.Key);
 				}
 			}
+			StopInactiveCoroutines();
 			if (pendingLoad.HasValue)
 			{
 				int scene = pendingLoad.Value;

@@ -53,14 +53,15 @@ public class CaptureScrn : MonoBehaviour {
     public void CaptureScreen()
     {
         Debug.Log("hello");
-        // Buttons are hidden before the capture so they stay out of the image; nothing here shows
-        // them again.
+        // Buttons are hidden before the capture so they stay out of the image, and shown again
+        // once Unity has taken it at the end of the frame.
         disableButtons();
         string filename = "screenshot.png";
         Debug.Log("Inside the capture screen");
         // A relative file name is saved under persistentDataPath, which is why that path is
         // logged.
         Application.CaptureScreenshot(filename);
+        Invoke("enableButtons", 0.1f);
         Debug.Log("Application Data-->" + Application.persistentDataPath);
     }
 

@@ -785,8 +785,7 @@ public class DDrag : MonoBehaviour
 							
 							
 							float y2 = curPosition.y;
-							// Same pattern for tool3 with colour2, BLOWERSOUND and check3. Unlike
-							// tool2, the particles are not stopped in the completion branch.
+							// Same pattern for tool3 with colour2, BLOWERSOUND and check3.
 							if (y2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check3 == false)
 							{
 								
@@ -811,6 +810,7 @@ public class DDrag : MonoBehaviour
 									{
 										GameObject.Find("BLOWERSOUND").GetComponent<AudioSource>().Stop();
 									}
+									GameObject.Find("tool3Particles").GetComponent<ParticleSystem>().Stop();
 									GameObject.Find("colour2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 									Destroy(GameObject.Find("tool3").GetComponent<DDrag>());
 									Destroy(GameObject.Find("tool3"));
@@ -928,9 +928,9 @@ public class DDrag : MonoBehaviour
 					{
 						if (GameObject.Find("b1").GetComponent<tk2dSprite>().color.a <= .1f)
 						{
-							if (GameObject.Find("BLOWERSOUND").GetComponent<AudioSource>().isPlaying)
+							if (GameObject.Find("machinesound").GetComponent<AudioSource>().isPlaying)
 							{
-								GameObject.Find("BLOWERSOUND").GetComponent<AudioSource>().Stop();
+								GameObject.Find("machinesound").GetComponent<AudioSource>().Stop();
 							}
 							GameObject.Find("tool4Particles").GetComponent<ParticleSystem>().Stop();
 							GameObject.Find("b1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, .23f);
@@ -943,9 +943,9 @@ public class DDrag : MonoBehaviour
 					{
 						if (GameObject.Find("b2").GetComponent<tk2dSprite>().color.a <= .1f)
 						{
-							if (GameObject.Find("BLOWERSOUND").GetComponent<AudioSource>().isPlaying)
+							if (GameObject.Find("machinesound").GetComponent<AudioSource>().isPlaying)
 							{
-								GameObject.Find("BLOWERSOUND").GetComponent<AudioSource>().Stop();
+								GameObject.Find("machinesound").GetComponent<AudioSource>().Stop();
 							}
 							GameObject.Find("tool4Particles").GetComponent<ParticleSystem>().Stop();
 							GameObject.Find("b2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, .23f);
@@ -958,9 +958,9 @@ public class DDrag : MonoBehaviour
 					{
 						if (GameObject.Find("b3").GetComponent<tk2dSprite>().color.a <= .1f)
 						{
-							if (GameObject.Find("BLOWERSOUND").GetComponent<AudioSource>().isPlaying)
+							if (GameObject.Find("machinesound").GetComponent<AudioSource>().isPlaying)
 							{
-								GameObject.Find("BLOWERSOUND").GetComponent<AudioSource>().Stop();
+								GameObject.Find("machinesound").GetComponent<AudioSource>().Stop();
 							}
 							GameObject.Find("tool4Particles").GetComponent<ParticleSystem>().Stop();
 							GameObject.Find("b3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, .23f);
@@ -973,9 +973,9 @@ public class DDrag : MonoBehaviour
 					{
 						if (GameObject.Find("b4").GetComponent<tk2dSprite>().color.a <= .1f)
 						{
-							if (GameObject.Find("BLOWERSOUND").GetComponent<AudioSource>().isPlaying)
+							if (GameObject.Find("machinesound").GetComponent<AudioSource>().isPlaying)
 							{
-								GameObject.Find("BLOWERSOUND").GetComponent<AudioSource>().Stop();
+								GameObject.Find("machinesound").GetComponent<AudioSource>().Stop();
 							}
 							GameObject.Find("tool4Particles").GetComponent<ParticleSystem>().Stop();
 							GameObject.Find("b4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, .23f);
@@ -1179,8 +1179,7 @@ public class DDrag : MonoBehaviour
 			}
 		}
 
-		// The bowl2 branch is named bowl2, but on completion it removes the DDrag from the object
-		// named "tool2". It also fades "mud" ten times faster (0.05) than colour1.
+		// The bowl2 branch fades "mud" ten times faster (0.05) than colour1.
 		if (transform.name == "bowl2")
 		{
 			float X1 = curPosition.x;
@@ -1229,7 +1228,7 @@ public class DDrag : MonoBehaviour
 								}
 								GameObject.Find("tool2particles").GetComponent<ParticleSystem>().Stop();
 								GameObject.Find("colour1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-								Destroy(GameObject.Find("tool2").GetComponent<DDrag>());
+								Destroy(GameObject.Find("bowl2").GetComponent<DDrag>());
 								GameManager.Instance.check1 = true;
 							}
 							

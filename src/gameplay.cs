@@ -162,11 +162,11 @@ public int counter;
         indicationss.SetActive(true);
         if (GameManager.Instance.i_selectedChar == 1)
         {
-            indicationss.GetComponent<tk2dSprite>().SetSprite(indicationss.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("12"));
+            indicationss.GetComponent<tk2dSprite>().SetSprite(indicationss.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("12 1"));
         }
         if (GameManager.Instance.i_selectedChar == 2)
         {
-            indicationss.GetComponent<tk2dSprite>().SetSprite(indicationss.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("12 1"));
+            indicationss.GetComponent<tk2dSprite>().SetSprite(indicationss.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("12"));
         }
         if (GameManager.Instance.i_selectedChar == 3)
         {
@@ -388,10 +388,7 @@ public int counter;
         iTween.MoveTo(btn3, iTween.Hash("y", 3.41f, "islocal", true, "delay", 0.4f, "time", 1f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
         iTween.MoveTo(btn4, iTween.Hash("y", 3.41f, "islocal", true, "delay", 0.5f, "time", 1f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
         iTween.MoveTo(btn5, iTween.Hash("y", 3.41f, "islocal", true, "delay", 0.6f, "time", 1f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
-        // The same oncomplete "nextfunction123" fires here as the first column slides out, so it
-        // enables btn1 again and shows the indication once more while the second column is coming
-        // in.
-        iTween.MoveTo(btn6, iTween.Hash("y", 3.41f, "islocal", true, "delay", 0.7f, "time", 1f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none, "oncomplete", "nextfunction123", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(btn6, iTween.Hash("y", 3.41f, "islocal", true, "delay", 0.7f, "time", 1f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
         // The second column starts 1 s after this, while the first column is still leaving: btn6
         // ends at 0.7 + 1 = 1.7 s, and btn7 starts at 1 + 0.2 = 1.2 s.
         Invoke("nextbtnnsmove", 1f);
@@ -850,7 +847,7 @@ public int counter;
         }
         if (GameManager.Instance.i_selectedChar == 3)
         {
-            indicationss.GetComponent<tk2dSprite>().SetSprite(indicationss.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("1 2"));
+            indicationss.GetComponent<tk2dSprite>().SetSprite(indicationss.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("11 2"));
         }
         if (GameManager.Instance.i_selectedChar == 4)
         {

@@ -90,6 +90,23 @@ public class ScriptsTests
 		Assert.Equal("body", Play.Find("piece").transform.parent.name);
 	}
 
+	[Theory]
+	[InlineData("tool3", "colour2", "BLOWERSOUND", "tool3Particles")]
+	[InlineData("tool4", "b1", "machinesound", "tool4Particles")]
+	[InlineData("bowl2", "colour1", "brushsound", "tool2particles")]
+	public void ACleaningToolStopsItsSoundAndParticlesAndIsNoLongerDraggedWhenDone(string tool, string stain, string sound, string particles)
+	{
+		GameManager.Instance.i_selectedChar = 1;
+		Play.Run("load 3\nnew Rect\nadd Rect Renderer" + Sprites(stain, "mud") + "\nnew " + sound + "\nadd " + sound + " AudioSource\nnew " + particles + "\nadd " + particles + " ParticleSystem"
+			+ "\nnew path\nadd path iTweenPath\nset path iTweenPath pathName path\nset path iTweenPath nodes 0,0 0.2,0.2\nnew " + tool + "\nadd " + tool + " DDrag\nput " + tool + " -3 0\nwait 0.1");
+		Play.Run("press " + tool + "\nmove 0 0\nwait 3.2");
+		Assert.True(Play.Find(stain).GetComponent<tk2dSprite>().color.a <= 0.1f);
+		Play.Run("move 3 3\nrelease");
+		Assert.False(Play.Find(sound).GetComponent<AudioSource>().isPlaying);
+		Assert.False(Play.Find(particles).GetComponent<ParticleSystem>().isPlaying);
+		Assert.DoesNotContain(PlayerLoop.Objects, o => o.name == tool && o.GetComponent<DDrag>() != null);
+	}
+
 	[Fact]
 	public void IdleEffectsMoveScaleAndTurnTheirObjects()
 	{

@@ -53,12 +53,18 @@ public class TreatmentTests
 			{
 				hints[step - 1] = Hint();
 			}
+			if (step == 7)
+			{
+				Assert.False(Play.Find("btn1").GetComponent<tk2dButton>().enabled);
+			}
 		}
-		Assert.Equal(new[] { "2 1", "12", "3 1", "4 1", "5 1", "6 1", "7 1", "8 1", "9 1", "10 1", "11 1", "12 1" }, hints);
+		Assert.Equal(new[] { "2 1", "12 1", "3 1", "4 1", "5 1", "6 1", "7 1", "8 1", "9 1", "10 1", "11 1", "12 1" }, hints);
 		Assert.True(Play.Find("nextbtnss").activeSelf && Play.Find("home").activeSelf);
 
 		Play.Run("click capturebtn");
 		Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "screenshot.png")));
+		Play.Run("wait 0.2");
+		Assert.True(Play.Find("capturebtn").activeInHierarchy);
 		string output = Play.Run("click nextbtnss\nwait 0.1");
 		Assert.Contains("Ad: interstitial shown", output);
 		Assert.Equal(1, PlayerPrefs.GetInt("levelslocking"));
@@ -75,7 +81,7 @@ public class TreatmentTests
 	}
 
 	[Theory]
-	[InlineData("level1", "2", "12 1")]
+	[InlineData("level1", "2", "12")]
 	[InlineData("level2", "2 2", "12 2")]
 	[InlineData("level3", "2", "3")]
 	public void EachPatientHasItsOwnHints(string patient, string first, string second)

@@ -10,8 +10,9 @@ public class CaptureScrn : MonoBehaviour {
     public static CaptureScrn Instance
     {
         get {
-            // Making a MonoBehaviour with new gives an object that is not attached to any
-            // GameObject, so Start never runs on it and BtnHome stays unset.
+            // Start keeps the scene's own component here. Before that, making a MonoBehaviour
+            // with new gives an object that is not attached to any GameObject, so Start never
+            // runs on it and BtnHome stays unset.
             if (CaptureScrn.instance == null)
             {
                 CaptureScrn.instance = new CaptureScrn();
@@ -26,6 +27,7 @@ public class CaptureScrn : MonoBehaviour {
 	void Start () {
 
         BtnHome = GameObject.Find("buttons");
+        instance = this;
 
 	}
 	

@@ -86,16 +86,17 @@ public class Collisiontrigger154 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Same as scalinfgs but uses Box1 and index j. It is the oncomplete callback of the
-	/// Fillbottle1 move, with a 0.4 s delay.
+	/// Like scalinfgs but uses Box1, and index j of this trigger: each run counts one bottle, so
+	/// the bottles are shown in the order they were dropped. It is the oncomplete callback of the
+	/// Fillbottle1 move, with a 0.4 s delay; the bottle itself is destroyed on its own timer.
 	/// </summary>
 	void scalinfgs123()
 	{
-		Destroy(other1.gameObject);
-		GameObject.Find("Box1").transform.GetChild(GameManager.Instance.j).transform.localScale=new Vector3(1f,1f,1f);
-		if(GameManager.Instance.j==30)
+		j+=1;
+		GameObject.Find("Box1").transform.GetChild(j).transform.localScale=new Vector3(1f,1f,1f);
+		if(j==30)
 		{
-			GameObject.Find("Box1").transform.GetChild(GameManager.Instance.j).transform.localScale=new Vector3(0f,0f,0f);
+			GameObject.Find("Box1").transform.GetChild(j).transform.localScale=new Vector3(0f,0f,0f);
 		}
 	}
      void OnTriggerEnter2D( Collider2D other)
@@ -207,6 +208,8 @@ public class Collisiontrigger154 : MonoBehaviour {
 			// oncompletetarget is this trigger because the moveBackgrounds123 callback lives here,
 			// not on the bottle.
 			iTween.MoveTo( other.gameObject, iTween.Hash("y",-0.67f,  "time",1f, "looptype", iTween.LoopType.none, "oncomplete","moveBackgrounds123", "oncompletetarget", gameObject ));
+			// Gone when its callback shows its Box1 slot, 1 s of move and 0.4 s after.
+			Destroy(other.gameObject,1.4f);
 
 			// At j = 9, 15, 22 and 29 the Bottlesss1 shelf slides right to the next fixed x (12.4,
 			// 18.36, 23.67, then 25.67) to bring the next bottles into view.

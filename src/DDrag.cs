@@ -2048,26 +2048,26 @@ public class DDrag : MonoBehaviour
 		{
 			gameObject.transform.position = new Vector2(curPosition.x, curPosition.y);
 		}
-		// The pulse comes back on release for tool1, tool2, tool3 and tool5 on every level. tool4
-		// gets it back through nextscene141 instead.
-		if (transform.name == "tool1")
+		// The pulse comes back on release for tool1, tool2, tool3 and tool5 on every level, unless
+		// the tool still has it. tool4 gets it back through nextscene141 instead.
+		if (transform.name == "tool1" && GetComponent<ScaleBtnEffect12>() == null)
 		{
 			GameObject.Find("tool1").AddComponent<ScaleBtnEffect12>();
 
 			
 		}
-		if (transform.name == "tool2")
+		if (transform.name == "tool2" && GetComponent<ScaleBtnEffect12>() == null)
 		{
 			GameObject.Find("tool2").AddComponent<ScaleBtnEffect12>();
 			
 		}
-		if (transform.name == "tool3")
+		if (transform.name == "tool3" && GetComponent<ScaleBtnEffect12>() == null)
 		{
 			GameObject.Find("tool3").AddComponent<ScaleBtnEffect12>();
 			
 		}
 		
-		if (transform.name == "tool5")
+		if (transform.name == "tool5" && GetComponent<ScaleBtnEffect12>() == null)
 			{
 				GameObject.Find("tool5").AddComponent<ScaleBtnEffect12>();
 				

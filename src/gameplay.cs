@@ -49,7 +49,7 @@ public int counter;
         }
 
         // The box pulses from the start as the first thing to tap; boxaction removes this
-        // component, and falsecross adds it again when the hint panel closes.
+        // component, and falsecross adds it back when the hint panel closes, if the box has none.
         box.AddComponent<ScaleBtnEffect12>();
 	}
     /// <summary>
@@ -83,7 +83,10 @@ public int counter;
     void falsecross()
     {
         crossbtn.SetActive(false);
-        box.AddComponent<ScaleBtnEffect12>();
+        if (box.GetComponent<ScaleBtnEffect12>() == null)
+        {
+            box.AddComponent<ScaleBtnEffect12>();
+        }
     }
     void boxaction()
     {

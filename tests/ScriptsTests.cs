@@ -56,6 +56,23 @@ public class ScriptsTests
 	}
 
 	[Fact]
+	public void EachBottleShowsItsOwnSlotAndGoesInTheOrderDropped()
+	{
+		Play.Run("load 9\nnew target\nadd target BoxCollider2D\nadd target Collisiontrigger154\nnew bottleSound\nadd bottleSound AudioSource\nnew Box1\nnew slot0 Box1\nnew slot1 Box1\nnew slot2 Box1"
+			+ "\nnew bottle1\ntag bottle1 Fillbottle1\nadd bottle1 DDrag\nput bottle1 -3 0\nnew bottle2\ntag bottle2 Fillbottle1\nadd bottle2 DDrag\nput bottle2 -3 2\nwait 0.1");
+		Play.Find("slot1").transform.localScale = Vector3.zero;
+		Play.Find("slot2").transform.localScale = Vector3.zero;
+		Play.Run("press bottle1\nmove 0 0\nrelease\nwait 0.5\npress bottle2\nmove 0 0\nrelease\nwait 1");
+		Assert.DoesNotContain(PlayerLoop.Objects, o => o.name == "bottle1");
+		Assert.Contains(PlayerLoop.Objects, o => o.name == "bottle2");
+		Assert.Equal(Vector3.one, Play.Find("slot1").transform.localScale);
+		Assert.Equal(Vector3.zero, Play.Find("slot2").transform.localScale);
+		Play.Run("wait 0.5");
+		Assert.DoesNotContain(PlayerLoop.Objects, o => o.name == "bottle2");
+		Assert.Equal(Vector3.one, Play.Find("slot2").transform.localScale);
+	}
+
+	[Fact]
 	public void TheStickTargetCountsAndPlacesAStick()
 	{
 		Play.Run("load 5\nnew zone\nadd zone BoxCollider2D\nadd zone Collisiontrigger\nnew st\ntag st stickes\nadd st DDrag\nput st -3 0\nwait 0.1");
@@ -105,6 +122,14 @@ public class ScriptsTests
 		Assert.False(Play.Find(sound).GetComponent<AudioSource>().isPlaying);
 		Assert.False(Play.Find(particles).GetComponent<ParticleSystem>().isPlaying);
 		Assert.DoesNotContain(PlayerLoop.Objects, o => o.name == tool && o.GetComponent<DDrag>() != null);
+	}
+
+	[Fact]
+	public void AToolReleasedAgainKeepsOnePulse()
+	{
+		Play.Run("load 30\nnew tool1\nadd tool1 DDrag\nput tool1 -3 0\nwait 0.1");
+		Play.Run("press tool1\nmove 0 0\nrelease\npress tool1\nmove 0 0\nrelease\nwait 0.1");
+		Assert.Single(Play.Find("tool1").GetComponents<ScaleBtnEffect12>());
 	}
 
 	[Fact]

@@ -65,6 +65,9 @@ public class TreatmentTests
 		Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "screenshot.png")));
 		Play.Run("wait 0.2");
 		Assert.True(Play.Find("capturebtn").activeInHierarchy);
+		CaptureScrn.Instance.disableButtons();
+		Assert.False(Play.Find("capturebtn").activeInHierarchy);
+		CaptureScrn.Instance.enableButtons();
 		string output = Play.Run("click nextbtnss\nwait 0.1");
 		Assert.Contains("Ad: interstitial shown", output);
 		Assert.Equal(1, PlayerPrefs.GetInt("levelslocking"));
@@ -92,6 +95,16 @@ public class TreatmentTests
 		Assert.Equal(first, Hint());
 		Play.Run(Steps[2]);
 		Assert.Equal(second, Hint());
+	}
+
+	[Fact]
+	public void TheBoxPulsesOnceAfterTheHintsCloseAndStopsWhenTapped()
+	{
+		PlaySteps(1);
+		Play.Run("click crossbtn\nwait 0.6");
+		Assert.Single(Play.Find("box").GetComponents<ScaleBtnEffect12>());
+		Play.Run("click box\nwait 0.1");
+		Assert.Null(Play.Find("box").GetComponent<ScaleBtnEffect12>());
 	}
 
 	[Fact]

@@ -63,7 +63,7 @@ public class DDrag : MonoBehaviour
 		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 		// This must be stored before any branch below moves the object. Otherwise the release
 		// would snap back to the moved spot.
-		setPosOnUP = (Vector2)gameObject.transform.position;
+		setPosOnUP = gameObject.transform.position;
 		// Level 8 moves the object on press as well as on drag and release, and keeps only x and
 		// y.
 		if (Application.loadedLevel == 8)
@@ -383,26 +383,19 @@ public class DDrag : MonoBehaviour
 		if (transform.name == "tablet")
 		{
 			
-			float X = curPosition.x;
 			Bounds bxPos = GameObject.Find("Rect11").GetComponent<Renderer>().bounds;
-			if (X > bxPos.min.x)
+			if (curPosition.x > bxPos.min.x)
 			{
-				float X2 = curPosition.x;
-				Bounds bxPos1 = GameObject.Find("Rect11").GetComponent<Renderer>().bounds;
-				if (X2 < bxPos1.max.x)
+				if (curPosition.x < bxPos.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					Bounds bxPos2 = GameObject.Find("Rect11").GetComponent<Renderer>().bounds;
-					if (y > bxPos2.min.y)
+					if (curPosition.y > bxPos.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						Bounds bxPos3 = GameObject.Find("Rect11").GetComponent<Renderer>().bounds;
-						if (y2 < bxPos3.max.y)
+						if (curPosition.y < bxPos.max.y)
 						{
 							// The DDrag is removed first, so once the drop is accepted later
 							// frames cannot fire it a second time.
@@ -444,26 +437,19 @@ public class DDrag : MonoBehaviour
 		if (transform.name == "shower")
 		{
 			
-			float X = curPosition.x;
 			Bounds bxPos = GameObject.Find("bg").GetComponent<Renderer>().bounds;
-			if (X > bxPos.min.x)
+			if (curPosition.x > bxPos.min.x)
 			{
-				float X2 = curPosition.x;
-				Bounds bxPos1 = GameObject.Find("bg").GetComponent<Renderer>().bounds;
-				if (X2 < bxPos1.max.x)
+				if (curPosition.x < bxPos.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					Bounds bxPos2 = GameObject.Find("bg").GetComponent<Renderer>().bounds;
-					if (y > bxPos2.min.y)
+					if (curPosition.y > bxPos.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						Bounds bxPos3 = GameObject.Find("bg").GetComponent<Renderer>().bounds;
-						if (y2 < bxPos3.max.y)
+						if (curPosition.y < bxPos.max.y)
 						{
 							
 							// This branch runs while alpha is above 0.1. The else below therefore
@@ -472,9 +458,7 @@ public class DDrag : MonoBehaviour
 							if (GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("colour1").GetComponent<tk2dSprite>();
-								float r = 1;
-								float g = 1;
-								sprite.color = new Color(r, g, 1, GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a - 0.005f);
 								
 								
 								// The isPlaying guards stop the sound and particles from
@@ -522,32 +506,26 @@ public class DDrag : MonoBehaviour
 		if (transform.name == "brush")
 		{
 			
-			float X = curPosition.x;
-			if (X > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 						{
 							
 							if (GameObject.Find("mud1").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("mud1").GetComponent<tk2dSprite>();
-								float r = 1;
-								float g = 1;
 								// Fades mud1 by 0.005 per frame, the same rate as the shower, so
 								// one region takes about 180 frames from full alpha.
-								sprite.color = new Color(r, g, 1, GameObject.Find("mud1").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, GameObject.Find("mud1").GetComponent<tk2dSprite>().color.a - 0.005f);
 								
 								
 								if (!GameObject.Find("brushsound1").GetComponent<AudioSource>().isPlaying)
@@ -586,30 +564,24 @@ public class DDrag : MonoBehaviour
 				
 				
 			}
-			float X1 = curPosition.x;
-			if (X1 > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y)
 						{
 							
 							if (GameObject.Find("mud2").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("mud2").GetComponent<tk2dSprite>();
-								float r = 1;
-								float g = 1;
-								sprite.color = new Color(r, g, 1, GameObject.Find("mud2").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, GameObject.Find("mud2").GetComponent<tk2dSprite>().color.a - 0.005f);
 								
 								
 								if (!GameObject.Find("brushsound1").GetComponent<AudioSource>().isPlaying)
@@ -642,30 +614,24 @@ public class DDrag : MonoBehaviour
 				
 			}
 			
-			float X3 = curPosition.x;
-			if (X3 > GameObject.Find("Rect2").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect2").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect2").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect2").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y)
 						{
 							
 							if (GameObject.Find("mud3").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("mud3").GetComponent<tk2dSprite>();
-								float r = 1;
-								float g = 1;
-								sprite.color = new Color(r, g, 1, GameObject.Find("mud3").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, GameObject.Find("mud3").GetComponent<tk2dSprite>().color.a - 0.005f);
 								
 								
 								if (!GameObject.Find("brushsound1").GetComponent<AudioSource>().isPlaying)
@@ -709,32 +675,26 @@ public class DDrag : MonoBehaviour
 			if (transform.name == "tool2")
 			{
 				
-				float X = curPosition.x;
-				if (X > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
+				if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
 				{
-					float X2 = curPosition.x;
-					if (X2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
+					if (curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
 					{
 						
 						
 						
-						float y = curPosition.y;
-						if (y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
+						if (curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
 						{
 							
 							
-							float y2 = curPosition.y;
 							// check2 is set when colour1 reaches zero, which ends tool2's work for
 							// good. tool2 is also destroyed in the same step.
-							if (y2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check2 == false)
+							if (curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check2 == false)
 							{
 								
 								if (GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a > .1f)
 								{
 									tk2dSprite sprite = GameObject.Find("colour1").GetComponent<tk2dSprite>();
-									float r = 1;
-									float g = 1;
-									sprite.color = new Color(r, g, 1, GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a - 0.005f);
+									sprite.color = new Color(1, 1, 1, GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a - 0.005f);
 									if (!GameObject.Find("showersound").GetComponent<AudioSource>().isPlaying)
 									{
 										GameObject.Find("showersound").GetComponent<AudioSource>().Play();
@@ -770,31 +730,25 @@ public class DDrag : MonoBehaviour
 			if (transform.name == "tool3")
 			{
 				
-				float X = curPosition.x;
-				if (X > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
+				if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
 				{
-					float X2 = curPosition.x;
-					if (X2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
+					if (curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
 					{
 						
 						
 						
-						float y = curPosition.y;
-						if (y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
+						if (curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
 						{
 							
 							
-							float y2 = curPosition.y;
 							// Same pattern for tool3 with colour2, BLOWERSOUND and check3.
-							if (y2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check3 == false)
+							if (curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check3 == false)
 							{
 								
 								if (GameObject.Find("colour2").GetComponent<tk2dSprite>().color.a > .1f)
 								{
 									tk2dSprite sprite = GameObject.Find("colour2").GetComponent<tk2dSprite>();
-									float r = 1;
-									float g = 1;
-									sprite.color = new Color(r, g, 1, GameObject.Find("colour2").GetComponent<tk2dSprite>().color.a - 0.005f);
+									sprite.color = new Color(1, 1, 1, GameObject.Find("colour2").GetComponent<tk2dSprite>().color.a - 0.005f);
 									if (!GameObject.Find("BLOWERSOUND").GetComponent<AudioSource>().isPlaying)
 									{
 										GameObject.Find("BLOWERSOUND").GetComponent<AudioSource>().Play();
@@ -834,22 +788,18 @@ public class DDrag : MonoBehaviour
 				// checked only on frames where it was not, so tool4 finishes after it has left the
 				// target area.
 				bool working = false;
-				float X = curPosition.x;
-				if (X > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
+				if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
 				{
-					float X2 = curPosition.x;
-					if (X2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
+					if (curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
 					{
 						
 						
 						
-						float y = curPosition.y;
-						if (y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
+						if (curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
 						{
 							
 							
-							float y2 = curPosition.y;
-							if (y2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check4 == false)
+							if (curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check4 == false)
 							{
 								// Only the b-sprite of the selected character (1 to 4) fades, at
 								// 0.005 per frame while its alpha is above 0.1. Any other value
@@ -859,9 +809,7 @@ public class DDrag : MonoBehaviour
 									if (GameObject.Find("b1").GetComponent<tk2dSprite>().color.a > .1f)
 									{
 										tk2dSprite sprite = GameObject.Find("b1").GetComponent<tk2dSprite>();
-										float r = 1;
-										float g = 1;
-										sprite.color = new Color(r, g, 1, GameObject.Find("b1").GetComponent<tk2dSprite>().color.a - 0.005f);
+										sprite.color = new Color(1, 1, 1, GameObject.Find("b1").GetComponent<tk2dSprite>().color.a - 0.005f);
 									}
 									
 								}
@@ -870,9 +818,7 @@ public class DDrag : MonoBehaviour
 									if (GameObject.Find("b2").GetComponent<tk2dSprite>().color.a > .1f)
 									{
 										tk2dSprite sprite = GameObject.Find("b2").GetComponent<tk2dSprite>();
-										float r = 1;
-										float g = 1;
-										sprite.color = new Color(r, g, 1, GameObject.Find("b2").GetComponent<tk2dSprite>().color.a - 0.005f);
+										sprite.color = new Color(1, 1, 1, GameObject.Find("b2").GetComponent<tk2dSprite>().color.a - 0.005f);
 									}
 									
 								}
@@ -881,9 +827,7 @@ public class DDrag : MonoBehaviour
 									if (GameObject.Find("b3").GetComponent<tk2dSprite>().color.a > .1f)
 									{
 										tk2dSprite sprite = GameObject.Find("b3").GetComponent<tk2dSprite>();
-										float r = 1;
-										float g = 1;
-										sprite.color = new Color(r, g, 1, GameObject.Find("b3").GetComponent<tk2dSprite>().color.a - 0.005f);
+										sprite.color = new Color(1, 1, 1, GameObject.Find("b3").GetComponent<tk2dSprite>().color.a - 0.005f);
 									}
 									
 								}
@@ -892,9 +836,7 @@ public class DDrag : MonoBehaviour
 									if (GameObject.Find("b4").GetComponent<tk2dSprite>().color.a > .1f)
 									{
 										tk2dSprite sprite = GameObject.Find("b4").GetComponent<tk2dSprite>();
-										float r = 1;
-										float g = 1;
-										sprite.color = new Color(r, g, 1, GameObject.Find("b4").GetComponent<tk2dSprite>().color.a - 0.005f);
+										sprite.color = new Color(1, 1, 1, GameObject.Find("b4").GetComponent<tk2dSprite>().color.a - 0.005f);
 									}
 									
 								}
@@ -991,30 +933,22 @@ public class DDrag : MonoBehaviour
 		// reaches 0.9. Starting from 0, that takes about 180 frames.
 		if (transform.name == "tool5") {
 			
-			float X = curPosition.x;
-			if (X > GameObject.Find ("Rect").GetComponent<Renderer> ().bounds.min.x) {
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find ("Rect").GetComponent<Renderer> ().bounds.max.x) {
+			if (curPosition.x > GameObject.Find ("Rect").GetComponent<Renderer> ().bounds.min.x) {
+				if (curPosition.x < GameObject.Find ("Rect").GetComponent<Renderer> ().bounds.max.x) {
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find ("Rect").GetComponent<Renderer> ().bounds.min.y) {
+					if (curPosition.y > GameObject.Find ("Rect").GetComponent<Renderer> ().bounds.min.y) {
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find ("Rect").GetComponent<Renderer> ().bounds.max.y && GameManager.Instance.check5 == false) {
+						if (curPosition.y < GameObject.Find ("Rect").GetComponent<Renderer> ().bounds.max.y && GameManager.Instance.check5 == false) {
 							// Only b121's alpha is tested. b122 is raised by the same step, so it
 							// tracks b121 only if the two start at the same alpha.
 							if (GameObject.Find ("b121").GetComponent<tk2dSprite> ().color.a < .9f) {
 								tk2dSprite sprite = GameObject.Find ("b121").GetComponent<tk2dSprite> ();
-								float r = 1;
-								float g = 1;
-								sprite.color = new Color (r, g, 1, GameObject.Find ("b121").GetComponent<tk2dSprite> ().color.a + 0.005f);
+								sprite.color = new Color (1, 1, 1, GameObject.Find ("b121").GetComponent<tk2dSprite> ().color.a + 0.005f);
 								tk2dSprite sprite1 = GameObject.Find ("b122").GetComponent<tk2dSprite> ();
-								float r1 = 1;
-								float g1 = 1;
-								sprite1.color = new Color (r1, g1, 1, GameObject.Find ("b122").GetComponent<tk2dSprite> ().color.a + 0.005f);
+								sprite1.color = new Color (1, 1, 1, GameObject.Find ("b122").GetComponent<tk2dSprite> ().color.a + 0.005f);
 								if (!GameObject.Find("machinesound1").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("machinesound1").GetComponent<AudioSource>().Play();
@@ -1053,22 +987,18 @@ public class DDrag : MonoBehaviour
 		if (transform.name == "item2")
 		{
 			
-			float X = curPosition.x;
-			if (X > GameObject.Find("Rect2").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect2").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect2").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect2").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(gameObject);
 							GameObject.Find("Rect2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -1085,22 +1015,18 @@ public class DDrag : MonoBehaviour
 		if (transform.name == "item4")
 		{
 			
-			float X = curPosition.x;
-			if (X > GameObject.Find("Rect4").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect4").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect4").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect4").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(gameObject);
 							GameObject.Find("Rect4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -1117,22 +1043,18 @@ public class DDrag : MonoBehaviour
 		if (transform.name == "item5")
 		{
 			
-			float X = curPosition.x;
-			if (X > GameObject.Find("Rect5").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect5").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect5").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect5").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect5").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect5").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect5").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("Rect5").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(gameObject);
 							GameObject.Find("Rect5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -1149,22 +1071,18 @@ public class DDrag : MonoBehaviour
 		if (transform.name == "item6")
 		{
 			
-			float X = curPosition.x;
-			if (X > GameObject.Find("Rect6").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect6").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect6").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect6").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect6").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect6").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect6").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("Rect6").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(gameObject);
 							GameObject.Find("Rect6").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -1182,35 +1100,27 @@ public class DDrag : MonoBehaviour
 		// The bowl2 branch fades "mud" ten times faster (0.05) than colour1.
 		if (transform.name == "bowl2")
 		{
-			float X1 = curPosition.x;
-			if (X1 > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check1 == false)
+						if (curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check1 == false)
 						{
 							if (GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("colour1").GetComponent<tk2dSprite>();
-								float r = 1;
-								float g = 1;
-								sprite.color = new Color(r, g, 1, GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a - 0.005f);
 								tk2dSprite sprite1 = GameObject.Find("mud").GetComponent<tk2dSprite>();
-								float r1 = 1;
-								float g1 = 1;
 								// At 0.05 per frame, mud reaches zero in about 20 frames. It keeps
 								// being decreased past zero until colour1 finishes.
-								sprite1.color = new Color(r1, g1, 1, GameObject.Find("mud").GetComponent<tk2dSprite>().color.a - 0.05f);
+								sprite1.color = new Color(1, 1, 1, GameObject.Find("mud").GetComponent<tk2dSprite>().color.a - 0.05f);
 								if (!GameObject.Find("brushsound").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("brushsound").GetComponent<AudioSource>().Play();
@@ -1247,33 +1157,25 @@ public class DDrag : MonoBehaviour
 		// check14 is the flag that ends this branch. tool8's h1 region also sets check14.
 		if (transform.name == "tool21")
 		{
-			float Xx = curPosition.x;
-			if (Xx > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check14 == false)
+						if (curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check14 == false)
 						{
 							if (GameObject.Find("colour2").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("colour2").GetComponent<tk2dSprite>();
-								float r = 1;
-								float g = 1;
-								sprite.color = new Color(r, g, 1, GameObject.Find("colour2").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, GameObject.Find("colour2").GetComponent<tk2dSprite>().color.a - 0.005f);
 								tk2dSprite sprite1 = GameObject.Find("mud1").GetComponent<tk2dSprite>();
-								float r1 = 1;
-								float g1 = 1;
-								sprite1.color = new Color(r1, g1, 1, GameObject.Find("mud1").GetComponent<tk2dSprite>().color.a - 0.05f);
+								sprite1.color = new Color(1, 1, 1, GameObject.Find("mud1").GetComponent<tk2dSprite>().color.a - 0.05f);
 								if (!GameObject.Find("brushsound").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("brushsound").GetComponent<AudioSource>().Play();
@@ -1311,29 +1213,23 @@ public class DDrag : MonoBehaviour
 		if (transform.name == "tool3")
 		{
 			
-			float X1 = curPosition.x;
-			if (X1 > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check16 == true)
+						if (curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check16 == true)
 						{
 							if (GameObject.Find("bg1").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("bg1").GetComponent<tk2dSprite>();
-								float r = 1;
-								float g = 1;
-								sprite.color = new Color(r, g, 1, GameObject.Find("bg1").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, GameObject.Find("bg1").GetComponent<tk2dSprite>().color.a - 0.005f);
 								if (!GameObject.Find("brushsound1").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("brushsound1").GetComponent<AudioSource>().Play();
@@ -1360,29 +1256,23 @@ public class DDrag : MonoBehaviour
 				
 				
 			}
-			float X3 = curPosition.x;
-			if (X3 > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check17 == true)
+						if (curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check17 == true)
 						{
 							if (GameObject.Find("stop12").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("stop12").GetComponent<tk2dSprite>();
-								float r = 1;
-								float g = 1;
-								sprite.color = new Color(r, g, 1, GameObject.Find("stop12").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, GameObject.Find("stop12").GetComponent<tk2dSprite>().color.a - 0.005f);
 								if (!GameObject.Find("brushsound1").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("brushsound1").GetComponent<AudioSource>().Play();
@@ -1419,31 +1309,25 @@ public class DDrag : MonoBehaviour
 		if (transform.name == "tool8")
 		{
 			GameObject.Find("tool8").GetComponent<tk2dSpriteAnimator>().Play();
-			float X1 = curPosition.x;
-			if (X1 > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y )
+						if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y )
 						{
 							if (GameObject.Find("h2").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("h2").GetComponent<tk2dSprite>();
-								float r = 1;
-								float g = 1;
 								// Hair fades at 0.05 per frame. At that rate h2 goes from 1 to 0.1
 								// in about 18 frames.
-								sprite.color = new Color(r, g, 1, GameObject.Find("h2").GetComponent<tk2dSprite>().color.a - 0.05f);
+								sprite.color = new Color(1, 1, 1, GameObject.Find("h2").GetComponent<tk2dSprite>().color.a - 0.05f);
 								if (!GameObject.Find("twisorsound").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("twisorsound").GetComponent<AudioSource>().Play();
@@ -1479,29 +1363,23 @@ public class DDrag : MonoBehaviour
 				
 				
 			}
-			float X3 = curPosition.x;
-			if (X3 > GameObject.Find("Rect2").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect2").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect2").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect2").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y)
 						{
 							if (GameObject.Find("h1").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("h1").GetComponent<tk2dSprite>();
-								float r = 1;
-								float g = 1;
-								sprite.color = new Color(r, g, 1, GameObject.Find("h1").GetComponent<tk2dSprite>().color.a - 0.05f);
+								sprite.color = new Color(1, 1, 1, GameObject.Find("h1").GetComponent<tk2dSprite>().color.a - 0.05f);
 								if (!GameObject.Find("twisorsound").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("twisorsound").GetComponent<AudioSource>().Play();
@@ -1537,22 +1415,18 @@ public class DDrag : MonoBehaviour
 		if (Application.loadedLevel == 33 && transform.name == "item2")
 		{
 			
-			float X = curPosition.x;
-			if (X > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 						{
 							
 							// The DDrag goes first so this drop fires only once. The component is
@@ -1594,22 +1468,18 @@ public class DDrag : MonoBehaviour
 		if (transform.name == "item1")
 		{
 			
-			float X = curPosition.x;
-			if (X > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("item1").GetComponent<DDrag>());
 							iTween.MoveTo(GameObject.Find("item1"), iTween.Hash("x", -1.883548f, "y", 1.782089f, "time", 1f, "delay", .3f, "easetype", iTween.EaseType.linear));
@@ -1630,22 +1500,18 @@ public class DDrag : MonoBehaviour
 		if (transform.name == "spoon")
 		{
 			
-			float X = curPosition.x;
-			if (X > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x)
 			{
-				float X2 = curPosition.x;
-				if (X2 < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.x)
 				{
 					
 					
 					
-					float y = curPosition.y;
-					if (y > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.y)
 					{
 						
 						
-						float y2 = curPosition.y;
-						if (y2 < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("spoon").GetComponent<DDrag>());
 							GameObject.Find("spoon").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("spoon").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("spoon 1"));
@@ -1664,22 +1530,18 @@ public class DDrag : MonoBehaviour
 		{
 			if (transform.name == "tool2")
 			{
-				float X = curPosition.x;
-				if (X > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
+				if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
 				{
-					float X2 = curPosition.x;
-					if (X2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
+					if (curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
 					{
 						
 						
 						
-						float y = curPosition.y;
-						if (y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
+						if (curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
 						{
 							
 							
-							float y2 = curPosition.y;
-							if (y2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+							if (curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 							{
 								Destroy(GameObject.Find("tool2").GetComponent<DDrag>());
 								GameObject.Find("Arrow8").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -1692,22 +1554,18 @@ public class DDrag : MonoBehaviour
 			}
 			if (transform.name == "tool3")
 			{
-				float X = curPosition.x;
-				if (X > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
+				if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
 				{
-					float X2 = curPosition.x;
-					if (X2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
+					if (curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x)
 					{
 						
 						
 						
-						float y = curPosition.y;
-						if (y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
+						if (curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y)
 						{
 							
 							
-							float y2 = curPosition.y;
-							if (y2 < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+							if (curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 							{
 								// The four spots fade at different rates: spot1 and spot3 at
 								// 0.001, spot2 at 0.009 and spot at 0.005. spot1 and spot3 set the
@@ -1716,30 +1574,22 @@ public class DDrag : MonoBehaviour
 								if (GameObject.Find("spot1").GetComponent<tk2dSprite>().color.a > .1f)
 								{
 									tk2dSprite sprite = GameObject.Find("spot1").GetComponent<tk2dSprite>();
-									float r = 1;
-									float g = 1;
-									sprite.color = new Color(r, g, 1, GameObject.Find("spot1").GetComponent<tk2dSprite>().color.a - 0.001f);
+									sprite.color = new Color(1, 1, 1, GameObject.Find("spot1").GetComponent<tk2dSprite>().color.a - 0.001f);
 								}
 								if (GameObject.Find("spot3").GetComponent<tk2dSprite>().color.a > .1f)
 								{
 									tk2dSprite sprite = GameObject.Find("spot3").GetComponent<tk2dSprite>();
-									float r = 1;
-									float g = 1;
-									sprite.color = new Color(r, g, 1, GameObject.Find("spot3").GetComponent<tk2dSprite>().color.a - 0.001f);
+									sprite.color = new Color(1, 1, 1, GameObject.Find("spot3").GetComponent<tk2dSprite>().color.a - 0.001f);
 								}
 								if (GameObject.Find("spot2").GetComponent<tk2dSprite>().color.a > .1f)
 								{
 									tk2dSprite sprite = GameObject.Find("spot2").GetComponent<tk2dSprite>();
-									float r = 1;
-									float g = 1;
-									sprite.color = new Color(r, g, 1, GameObject.Find("spot2").GetComponent<tk2dSprite>().color.a - 0.009f);
+									sprite.color = new Color(1, 1, 1, GameObject.Find("spot2").GetComponent<tk2dSprite>().color.a - 0.009f);
 								}
 								if (GameObject.Find("spot").GetComponent<tk2dSprite>().color.a > .1f)
 								{
 									tk2dSprite sprite = GameObject.Find("spot").GetComponent<tk2dSprite>();
-									float r = 1;
-									float g = 1;
-									sprite.color = new Color(r, g, 1, GameObject.Find("spot").GetComponent<tk2dSprite>().color.a - 0.005f);
+									sprite.color = new Color(1, 1, 1, GameObject.Find("spot").GetComponent<tk2dSprite>().color.a - 0.005f);
 									if (!GameObject.Find("brushsound").GetComponent<AudioSource>().isPlaying)
 									{
 										GameObject.Find("brushsound").GetComponent<AudioSource>().Play();
@@ -1784,22 +1634,18 @@ public class DDrag : MonoBehaviour
 			{
 				iTween.Stop(GameObject.Find("item6"));
 				Destroy(GameObject.Find("item6").GetComponent<ScaleBtnEffect12>());
-				float X = curPosition.x;
-				if (X > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x)
+				if (curPosition.x > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x)
 				{
-					float X2 = curPosition.x;
-					if (X2 < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x)
+					if (curPosition.x < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x)
 					{
 						
 						
 						
-						float y = curPosition.y;
-						if (y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y)
+						if (curPosition.y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y)
 						{
 							
 							
-							float y2 = curPosition.y;
-							if (y2 < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y)
+							if (curPosition.y < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y)
 							{
 								
 								Destroy(GameObject.Find("item6").GetComponent<DDrag>());
@@ -1818,22 +1664,18 @@ public class DDrag : MonoBehaviour
 			{
 				iTween.Stop(GameObject.Find("item2"));
 				Destroy(GameObject.Find("item2").GetComponent<ScaleBtnEffect12>());
-				float X = curPosition.x;
-				if (X > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x)
+				if (curPosition.x > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x)
 				{
-					float X2 = curPosition.x;
-					if (X2 < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x)
+					if (curPosition.x < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x)
 					{
 						
 						
 						
-						float y = curPosition.y;
-						if (y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y)
+						if (curPosition.y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y)
 						{
 							
 							
-							float y2 = curPosition.y;
-							if (y2 < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y)
+							if (curPosition.y < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y)
 							{
 								
 								Destroy(GameObject.Find("item2").GetComponent<DDrag>());
@@ -1852,24 +1694,20 @@ public class DDrag : MonoBehaviour
 			{
 				iTween.Stop(GameObject.Find("item4"));
 				Destroy(GameObject.Find("item4").GetComponent<ScaleBtnEffect12>());
-				float X = curPosition.x;
 				// item4 targets BG1, while the other level 5 items target BG. Each item has its
 				// own fixed resting spot.
-				if (X > GameObject.Find("BG1").GetComponent<Renderer>().bounds.min.x)
+				if (curPosition.x > GameObject.Find("BG1").GetComponent<Renderer>().bounds.min.x)
 				{
-					float X2 = curPosition.x;
-					if (X2 < GameObject.Find("BG1").GetComponent<Renderer>().bounds.max.x)
+					if (curPosition.x < GameObject.Find("BG1").GetComponent<Renderer>().bounds.max.x)
 					{
 						
 						
 						
-						float y = curPosition.y;
-						if (y > GameObject.Find("BG1").GetComponent<Renderer>().bounds.min.y)
+						if (curPosition.y > GameObject.Find("BG1").GetComponent<Renderer>().bounds.min.y)
 						{
 							
 							
-							float y2 = curPosition.y;
-							if (y2 < GameObject.Find("BG1").GetComponent<Renderer>().bounds.max.y)
+							if (curPosition.y < GameObject.Find("BG1").GetComponent<Renderer>().bounds.max.y)
 							{
 								
 								Destroy(GameObject.Find("item4").GetComponent<DDrag>());
@@ -1888,22 +1726,18 @@ public class DDrag : MonoBehaviour
 			{
 				iTween.Stop(GameObject.Find("item5"));
 				Destroy(GameObject.Find("item5").GetComponent<ScaleBtnEffect12>());
-				float X = curPosition.x;
-				if (X > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x)
+				if (curPosition.x > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x)
 				{
-					float X2 = curPosition.x;
-					if (X2 < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x)
+					if (curPosition.x < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x)
 					{
 						
 						
 						
-						float y = curPosition.y;
-						if (y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y)
+						if (curPosition.y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y)
 						{
 							
 							
-							float y2 = curPosition.y;
-							if (y2 < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y)
+							if (curPosition.y < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y)
 							{
 								
 								Destroy(GameObject.Find("item5").GetComponent<DDrag>());
@@ -1926,22 +1760,18 @@ public class DDrag : MonoBehaviour
 			
 			if (transform.name == "tool1")
 			{
-				float X = curPosition.x;
-				if (X > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x)
+				if (curPosition.x > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x)
 				{
-					float X2 = curPosition.x;
-					if (X2 < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x)
+					if (curPosition.x < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x)
 					{
 						
 						
 						
-						float y = curPosition.y;
-						if (y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y)
+						if (curPosition.y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y)
 						{
 							
 							
-							float y2 = curPosition.y;
-							if (y2 < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y)
+							if (curPosition.y < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y)
 							{
 								
 								Destroy(GameObject.Find("tool1").GetComponent<DDrag>());
@@ -1959,22 +1789,18 @@ public class DDrag : MonoBehaviour
 			if (transform.name == "tool2")
 			{
 				
-				float X = curPosition.x;
-				if (X > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x)
+				if (curPosition.x > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x)
 				{
-					float X2 = curPosition.x;
-					if (X2 < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x)
+					if (curPosition.x < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x)
 					{
 						
 						
 						
-						float y = curPosition.y;
-						if (y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y)
+						if (curPosition.y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y)
 						{
 							
 							
-							float y2 = curPosition.y;
-							if (y2 < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y)
+							if (curPosition.y < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y)
 							{
 								
 								Destroy(GameObject.Find("tool2").GetComponent<DDrag>());
@@ -1994,22 +1820,18 @@ public class DDrag : MonoBehaviour
 			if (transform.name == "needle")
 			{
 				
-				float X = curPosition.x;
-				if (X > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x)
+				if (curPosition.x > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x)
 				{
-					float X2 = curPosition.x;
-					if (X2 < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x)
+					if (curPosition.x < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x)
 					{
 						
 						
 						
-						float y = curPosition.y;
-						if (y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y)
+						if (curPosition.y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y)
 						{
 							
 							
-							float y2 = curPosition.y;
-							if (y2 < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y)
+							if (curPosition.y < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y)
 							{
 								
 								Destroy(GameObject.Find("needle").GetComponent<DDrag>());

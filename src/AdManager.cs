@@ -48,7 +48,7 @@ public class AdManager
 	{
 		if (interstitial.IsLoaded())
 		{
-			interstitial.ShowAdmobIntestetial();
+			interstitial.ShowInterstitial();
 		}
 		RequestInterstitial();
 	}

@@ -46,7 +46,7 @@ namespace GoogleMobileAds.Common
 			Print("shown");
 		}
 
-		public void ShowAdmobIntestetial()
+		public void ShowInterstitial()
 		{
 			loaded = false;
 			Print("shown");

@@ -135,7 +135,7 @@ public class ScriptsTests
 	[Fact]
 	public void IdleEffectsMoveScaleAndTurnTheirObjects()
 	{
-		Play.Run("load 3\nnew turn\nadd turn ButtonEffect\nnew drift\nadd drift CloudMovement\nnew pulse\nadd pulse scaleAim\nnew jelly\nadd jelly fectnewjeelyef\nwait 0.3");
+		Play.Run("load 3\nnew turn\nadd turn ButtonEffect\nnew drift\nadd drift CloudMovement\nnew pulse\nadd pulse scaleAim\nnew jelly\nadd jelly BigJellyEffect\nwait 0.3");
 		float z = Play.Find("turn").transform.localRotation.eulerAngles.z;
 		Assert.True(z > 355 || z < 5);
 		Assert.NotEqual(0, z);
@@ -150,7 +150,7 @@ public class ScriptsTests
 	[Fact]
 	public void TheClockNeedleTurnsAndTheClockHidesAtTheEnd()
 	{
-		Play.Run("load 3\nnew clock\nadd clock rotatscript\nadd clock tk2dButton\nset clock tk2dButton targetObject clock\nset clock tk2dButton messageName startfunction12\nnew needle clock\nnew clocksound\nadd clocksound AudioSource\nclick clock\nwait 5");
+		Play.Run("load 3\nnew clock\nadd clock ClockRotation\nadd clock tk2dButton\nset clock tk2dButton targetObject clock\nset clock tk2dButton messageName startfunction12\nnew needle clock\nnew clocksound\nadd clocksound AudioSource\nclick clock\nwait 5");
 		Assert.True(Play.Find("clock").activeSelf);
 		Assert.True(Play.Find("clocksound").GetComponent<AudioSource>().isPlaying);
 		Assert.NotEqual(346.38f, Play.Find("needle").transform.localRotation.eulerAngles.z, 1);

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class rotatscript : MonoBehaviour 
+public class ClockRotation : MonoBehaviour 
 {
 
 	// Use this for initialization

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class fectnewjeelyef : MonoBehaviour {
+public class BigJellyEffect : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {

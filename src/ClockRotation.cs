@@ -16,7 +16,7 @@ public class ClockRotation : MonoBehaviour
 		
 		// The needle is reset to 346.38 degrees so every run starts from the same angle.
 		GameObject.Find("needle").transform.localRotation = Quaternion.Euler(0,0,346.38f);
-		iTween.RotateTo(GameObject.Find("needle"),iTween.Hash("z",-360f,"islocal",true,"delay",0.2f,"speed",70f,"easeType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete","nextfunction123","oncompletetarget",gameObject));
+		iTween.RotateTo(GameObject.Find("needle"),iTween.Hash("z",-360f,"islocal",true,"delay",0.2f,"speed",70f,"easeType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete","stopclock","oncompletetarget",gameObject));
 		GameObject.Find("clocksound").GetComponent<AudioSource>().Play();
 	
 		
@@ -24,7 +24,7 @@ public class ClockRotation : MonoBehaviour
 	/// <summary>
 	/// iTween calls this when the rotation ends; it stops the sound and hides the clock.
 	/// </summary>
-	void nextfunction123()
+	void stopclock()
 	{
 		iTween.Stop(GameObject.Find("needle"));
 		Destroy(GameObject.Find("needle").GetComponent<iTween>());

@@ -62,7 +62,7 @@ public class CollisionScript : MonoBehaviour {
     /// <summary>
     /// Runs when an item's path tween ends; it places the item by how many have landed so far.
     /// </summary>
-    void addeffect123()
+    void itemlanded()
     {
         Debug.Log("test");
 
@@ -169,22 +169,22 @@ public class CollisionScript : MonoBehaviour {
             // spots.
             if (GameManager.Instance.counter == 1)
             {
-                iTween.MoveTo(this.gameObject, iTween.Hash("path", iTweenPath.GetPath("path1"), "time", 0.3f, "easeType", iTween.EaseType.easeOutBounce, "looptype", iTween.LoopType.none, "oncomplete", "addeffect123", "oncompletetarget", gameObject));
+                iTween.MoveTo(this.gameObject, iTween.Hash("path", iTweenPath.GetPath("path1"), "time", 0.3f, "easeType", iTween.EaseType.easeOutBounce, "looptype", iTween.LoopType.none, "oncomplete", "itemlanded", "oncompletetarget", gameObject));
                 other.gameObject.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1.0f);
             }            
             if (GameManager.Instance.counter == 2)
             {
-                iTween.MoveTo(this.gameObject, iTween.Hash("path", iTweenPath.GetPath("path11"), "time", 0.3f, "easeType", iTween.EaseType.easeOutBounce, "looptype", iTween.LoopType.none, "oncomplete", "addeffect123", "oncompletetarget", gameObject));
+                iTween.MoveTo(this.gameObject, iTween.Hash("path", iTweenPath.GetPath("path11"), "time", 0.3f, "easeType", iTween.EaseType.easeOutBounce, "looptype", iTween.LoopType.none, "oncomplete", "itemlanded", "oncompletetarget", gameObject));
                 other.gameObject.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1.0f);
             }
             if (GameManager.Instance.counter == 3)
             {
-                iTween.MoveTo(this.gameObject, iTween.Hash("path", iTweenPath.GetPath("path111"), "time", 0.3f, "easeType", iTween.EaseType.easeOutBounce, "looptype", iTween.LoopType.none, "oncomplete", "addeffect123", "oncompletetarget", gameObject));
+                iTween.MoveTo(this.gameObject, iTween.Hash("path", iTweenPath.GetPath("path111"), "time", 0.3f, "easeType", iTween.EaseType.easeOutBounce, "looptype", iTween.LoopType.none, "oncomplete", "itemlanded", "oncompletetarget", gameObject));
                 other.gameObject.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1.0f);
             }
             if (GameManager.Instance.counter == 4)
             {
-                iTween.MoveTo(this.gameObject, iTween.Hash("path", iTweenPath.GetPath("path1111"), "time", 0.3f, "easeType", iTween.EaseType.easeOutBounce, "looptype", iTween.LoopType.none, "oncomplete", "addeffect123", "oncompletetarget", gameObject));
+                iTween.MoveTo(this.gameObject, iTween.Hash("path", iTweenPath.GetPath("path1111"), "time", 0.3f, "easeType", iTween.EaseType.easeOutBounce, "looptype", iTween.LoopType.none, "oncomplete", "itemlanded", "oncompletetarget", gameObject));
                 other.gameObject.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1.0f);
             }
            

@@ -115,7 +115,7 @@ public class CollisionScript123 : MonoBehaviour {
 	/// name and the oncompletetarget must stay in step. Scaling the String to zero hides it without
 	/// destroying it.
 	/// </summary>
-	private void hellow1() {
+	private void replaybtnarrived() {
 		GameObject.Find("Replaybtn").AddComponent<DownArrowEffect>();
 		GameObject.Find("String").transform.localScale=new Vector3(0,0,0);
 	}
@@ -160,7 +160,7 @@ public class CollisionScript123 : MonoBehaviour {
 	/// stick branch, re-enables the "collider" object and puts the picker back at its rest
 	/// position.
 	/// </summary>
-	void remove() {
+	void resetpicker() {
 		GameObject.Find("picker").AddComponent<DDrag>();
 		GameObject.Find("collider").GetComponent<BoxCollider2D>().enabled=true;
 		GameObject.Find("picker").transform.localPosition=new Vector2(2.516591f,0.8497579f);
@@ -239,7 +239,7 @@ public class CollisionScript123 : MonoBehaviour {
 			// "open".
 			GameObject.Find("picker").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("picker").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("close"));
 			// Gives the pick tween time to play before the picker is made draggable again.
-			Invoke("remove", 1.5f);
+			Invoke("resetpicker", 1.5f);
 			// While one stick is held, no other stick can trigger. The tray branch turns their
 			// colliders back on.
 			foreach (GameObject str in insect) {
@@ -510,13 +510,13 @@ public class CollisionScript123 : MonoBehaviour {
 		}
 		}
 		// The String is made a child of the fish so it follows the fish from now on. When the
-		// Replaybtn bounce finishes, iTween calls hellow1 on this object.
+		// Replaybtn bounce finishes, iTween calls replaybtnarrived on this object.
 		if (other.gameObject.tag == "fishes1") {
 						Destroy (GameObject.Find("String").GetComponent<DDrag> ());
 		GameObject.Find("String").transform.parent=other.gameObject.transform;
 		GameObject.Find("GameoverSound").GetComponent<AudioSource>().Play();
 		GameObject.Find("Text").transform.localScale=new Vector3(1,1,1);
-		iTween.MoveTo(GameObject.Find("Replaybtn"), iTween.Hash("y", -1.16f, "time", 0.7f, "easetype", iTween.EaseType.easeInBounce, "oncomplete", "hellow1", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("Replaybtn"), iTween.Hash("y", -1.16f, "time", 0.7f, "easetype", iTween.EaseType.easeInBounce, "oncomplete", "replaybtnarrived", "oncompletetarget", gameObject));
 		}
 		// Destroying the spoon's iTween component stops its running tween first. Without that, the
 		// tween would overwrite the position, rotation and scale set below.
@@ -747,7 +747,7 @@ public class CollisionScript123 : MonoBehaviour {
 			iTween.ScaleTo(GameObject.Find("Germ2"), iTween.Hash("x",0f,"y",0f,"time",1.1f,"easetype", iTween.EaseType.linear));
 			GameObject.Find("germskillingSound").GetComponent<AudioSource>().Play();
 		}
-		// Drilling a crack. The drill loses its drag and collider until stopdrilling1233 gives
+		// Drilling a crack. The drill loses its drag and collider until stopdrilling gives
 		// them back. Particle sorting order 33 draws the dust above sprites with a lower order.
 		if (other.gameObject.name == "Cracks1") {
 
@@ -790,13 +790,13 @@ public class CollisionScript123 : MonoBehaviour {
 	/// Stops the drilling effect 1.3 s later.
 	/// </summary>
 	private void addeffect123() {
-		Invoke("stopdrilling1233",1.3f);
+		Invoke("stopdrilling",1.3f);
 	}
 	/// <summary>
 	/// Puts the drill back at its rest spot, stops the dust and the sound, and makes it draggable
 	/// again.
 	/// </summary>
-	private void stopdrilling1233() {
+	private void stopdrilling() {
 		GameObject.Find("Drill").transform.localPosition=new Vector2(0.1173932f, -2.309709f);
 		GameObject.Find("Drillingparticles").GetComponent<ParticleSystem>().Stop();
 		GameObject.Find("DrillingSound").GetComponent<AudioSource>().Stop();

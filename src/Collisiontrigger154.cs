@@ -62,14 +62,14 @@ public class Collisiontrigger154 : MonoBehaviour {
 
 	void moveBackgrounds1()
 	{
-		Invoke("scalinfgs",0.8f);
+		Invoke("showboxitem",0.8f);
 	}
 
 	/// <summary>
 	/// Runs 0.8 s after moveBackgrounds1 is called. It destroys the last placed item and shows the
 	/// Box child at index i. When i is 30, that same child is hidden again at once.
 	/// </summary>
-	void scalinfgs()
+	void showboxitem()
 	{
 		Destroy(other1.gameObject);
 		// Needs Box to have more than i children, or GetChild throws.
@@ -80,17 +80,17 @@ public class Collisiontrigger154 : MonoBehaviour {
 		}
 	}
 
-	void moveBackgrounds123()
+	void bottleplaced()
 	{
-		Invoke("scalinfgs123",0.4f);
+		Invoke("showbox1item",0.4f);
 	}
 	
 	/// <summary>
-	/// Like scalinfgs but uses Box1, and index j of this trigger: each run counts one bottle, so
+	/// Like showboxitem but uses Box1, and index j of this trigger: each run counts one bottle, so
 	/// the bottles are shown in the order they were dropped. It is the oncomplete callback of the
 	/// Fillbottle1 move, with a 0.4 s delay; the bottle itself is destroyed on its own timer.
 	/// </summary>
-	void scalinfgs123()
+	void showbox1item()
 	{
 		j+=1;
 		GameObject.Find("Box1").transform.GetChild(j).transform.localScale=new Vector3(1f,1f,1f);
@@ -191,7 +191,7 @@ public class Collisiontrigger154 : MonoBehaviour {
 
 			other1=other.gameObject;
 			Destroy(other.gameObject.GetComponent<ScaleBtnEffect12>());
-			// j picks which Box1 child is shown by scalinfgs123, and it also sets how far the
+			// j picks which Box1 child is shown by showbox1item, and it also sets how far the
 			// bottle shelf moves along.
 			GameManager.Instance.j+=1;
 			GameManager.Instance.counter+=1;
@@ -205,9 +205,9 @@ public class Collisiontrigger154 : MonoBehaviour {
 			other.gameObject.transform.localScale=new Vector3(0.7f,0.7f,0.7f);
 			other.gameObject.transform.parent=gameObject.transform;
 	
-			// oncompletetarget is this trigger because the moveBackgrounds123 callback lives here,
+			// oncompletetarget is this trigger because the bottleplaced callback lives here,
 			// not on the bottle.
-			iTween.MoveTo( other.gameObject, iTween.Hash("y",-0.67f,  "time",1f, "looptype", iTween.LoopType.none, "oncomplete","moveBackgrounds123", "oncompletetarget", gameObject ));
+			iTween.MoveTo( other.gameObject, iTween.Hash("y",-0.67f,  "time",1f, "looptype", iTween.LoopType.none, "oncomplete","bottleplaced", "oncompletetarget", gameObject ));
 			// Gone when its callback shows its Box1 slot, 1 s of move and 0.4 s after.
 			Destroy(other.gameObject,1.4f);
 

@@ -330,13 +330,13 @@ public class DDrag : MonoBehaviour
 	}
 	/// <summary>
 	/// This is the iTween oncomplete target for tool4's path motion. It moves tool4 back to its
-	/// resting spot over 1 s, then chains to nextscene141.
+	/// resting spot over 1 s, then chains to tool4returned.
 	/// </summary>
-	void nextscene()
+	void returntool4()
 	{
 		
 		// "islocal" is true, so the coordinates are in the parent's space.
-		iTween.MoveTo(GameObject.Find("tool4"), iTween.Hash("x", -0f, "y", -3.13102f, "islocal", true, "time",1, "easeType", iTween.EaseType.linear, "oncomplete", "nextscene141", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("tool4"), iTween.Hash("x", -0f, "y", -3.13102f, "islocal", true, "time",1, "easeType", iTween.EaseType.linear, "oncomplete", "tool4returned", "oncompletetarget", gameObject));
 		
 		
 	}
@@ -344,7 +344,7 @@ public class DDrag : MonoBehaviour
 	/// Runs when tool4 reaches its resting spot. It stops the particles and restores the idle pulse
 	/// that OnMouseDown removed.
 	/// </summary>
-	void nextscene141()
+	void tool4returned()
 	{
 		
 		GameObject.Find("tool4Particles").GetComponent<ParticleSystem>().Stop();
@@ -846,9 +846,9 @@ public class DDrag : MonoBehaviour
 									GameObject.Find("machinesound").GetComponent<AudioSource>().Play();
 								}
 								// The path tween is restarted on every frame the pointer is inside
-								// Rect. It reaches oncomplete (nextscene) only after 2 s pass
+								// Rect. It reaches oncomplete (returntool4) only after 2 s pass
 								// without a restart, or after a frame where the tween runs out.
-								iTween.MoveTo(GameObject.Find("tool4"), iTween.Hash("path", iTweenPath.GetPath("path"), "time", 2f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none, "oncomplete", "nextscene", "oncompletetarget", gameObject));
+								iTween.MoveTo(GameObject.Find("tool4"), iTween.Hash("path", iTweenPath.GetPath("path"), "time", 2f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none, "oncomplete", "returntool4", "oncompletetarget", gameObject));
 								if (!GameObject.Find("tool4Particles").GetComponent<ParticleSystem>().isPlaying)
 								{
 									GameObject.Find("tool4Particles").GetComponent<ParticleSystem>().Play();
@@ -1871,7 +1871,7 @@ public class DDrag : MonoBehaviour
 			gameObject.transform.position = new Vector2(curPosition.x, curPosition.y);
 		}
 		// The pulse comes back on release for tool1, tool2, tool3 and tool5 on every level, unless
-		// the tool still has it. tool4 gets it back through nextscene141 instead.
+		// the tool still has it. tool4 gets it back through tool4returned instead.
 		if (transform.name == "tool1" && GetComponent<ScaleBtnEffect12>() == null)
 		{
 			GameObject.Find("tool1").AddComponent<ScaleBtnEffect12>();

@@ -108,9 +108,9 @@ public int counter;
         // Only btn6 carries the completion callback; with its 0.7 s delay and 1 s tween it is the
         // last of the six to land, so the first button is enabled only after the whole column is
         // in place.
-        iTween.MoveTo(btn6, iTween.Hash("y", -3.992f, "islocal", true, "delay", 0.7f, "time", 1f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none, "oncomplete", "nextfunction123", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(btn6, iTween.Hash("y", -3.992f, "islocal", true, "delay", 0.7f, "time", 1f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none, "oncomplete", "nextbtn1", "oncompletetarget", this.gameObject));
     }
-    void nextfunction123()
+    void nextbtn1()
     {
         btn1.AddComponent<ScaleBtnEffect12>();
         btn1.GetComponent<tk2dButton>().enabled = true;
@@ -146,19 +146,19 @@ public int counter;
         indicationss.SetActive(false);
         clock.SetActive(true);
         startfunction12();
-        // The oxygen runs for 5 s before stop() ends it and opens the next step.
-        Invoke("stop",5f);
+        // The oxygen runs for 5 s before stopoxygen() ends it and opens the next step.
+        Invoke("stopoxygen",5f);
     }
-    void stop()
+    void stopoxygen()
     {
         oxpartcles.Stop();
         oxsound.Stop();
         ox.SetActive(false);
         finalparticles.Play();
         finalsound.Play();
-        Invoke("nextbtns", 1f);
+        Invoke("nextbtn2", 1f);
     }
-    void nextbtns()
+    void nextbtn2()
     {
         btn2.GetComponent<tk2dButton>().enabled = true;
         btn2.AddComponent<ScaleBtnEffect12>();
@@ -197,9 +197,9 @@ public int counter;
     {
         finalparticles.Play();
         finalsound.Play();
-        Invoke("nextbtns2", 1f);
+        Invoke("nextbtn3", 1f);
     }
-    void nextbtns2()
+    void nextbtn3()
     {
         btn3.AddComponent<ScaleBtnEffect12>();
         btn3.GetComponent<tk2dButton>().enabled = true;
@@ -233,15 +233,15 @@ public int counter;
     //---------tablets----
     public void item1placing1()
     {
-        Invoke("destroysobjects3", 1.2f);
+        Invoke("tabletsdone", 1.2f);
     }
-    void destroysobjects3()
+    void tabletsdone()
     {
         finalparticles.Play();
         finalsound.Play();
-        Invoke("nextbtns34", 2f);
+        Invoke("nextbtn4", 2f);
     }
-    void nextbtns34()
+    void nextbtn4()
     {
         btn4.GetComponent<tk2dButton>().enabled = true;
         btn4.AddComponent<ScaleBtnEffect12>();
@@ -275,16 +275,16 @@ public int counter;
     //----------- shower function------
     public void showerstop()
     {
-        Invoke("destroysobjects2", 1.2f);
+        Invoke("destroyshower", 1.2f);
     }
-    void destroysobjects2()
+    void destroyshower()
     {
         Destroy(shower);
         finalparticles.Play();
         finalsound.Play();
-        Invoke("nextbtns5", 1f);
+        Invoke("nextbtn5", 1f);
     }
-    void nextbtns5()
+    void nextbtn5()
     {
         btn5.GetComponent<tk2dButton>().enabled = true;
         btn5.AddComponent<ScaleBtnEffect12>();
@@ -320,13 +320,13 @@ public int counter;
         indicationss.SetActive(false);
         // The heart grows to 1.1 over 1.4 s after a 0.3 s delay, and its completion leads on to
         // the next step.
-        iTween.ScaleTo(heart, iTween.Hash("x", 1.1f, "y", 1.1f, "islocal", true, "delay", 0.3f, "time", 1.4f, "easeType", iTween.EaseType.easeInOutSine, "oncomplete", "nextfunction1231", "oncompletetarget", this.gameObject));
+        iTween.ScaleTo(heart, iTween.Hash("x", 1.1f, "y", 1.1f, "islocal", true, "delay", 0.3f, "time", 1.4f, "easeType", iTween.EaseType.easeInOutSine, "oncomplete", "heartscaled", "oncompletetarget", this.gameObject));
     }
-    void nextfunction1231()
+    void heartscaled()
     {
-        Invoke("destroysobjects1", 1.2f);
+        Invoke("stopstethoscope", 1.2f);
     }
-    void destroysobjects1()
+    void stopstethoscope()
     {
         iTween.Stop(heart);
         // The iTween component is removed as well as stopped, so no leftover tween touches the
@@ -335,9 +335,9 @@ public int counter;
         heartsound.Stop();
         heart.SetActive(false);
         stethoscope.SetActive(false);
-        Invoke("btnnextsa", 2f);
+        Invoke("nextbtn6", 2f);
     }
-    void btnnextsa()
+    void nextbtn6()
     {
         finalparticles.Play();
         finalsound.Play();
@@ -394,9 +394,9 @@ public int counter;
         iTween.MoveTo(btn6, iTween.Hash("y", 3.41f, "islocal", true, "delay", 0.7f, "time", 1f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
         // The second column starts 1 s after this, while the first column is still leaving: btn6
         // ends at 0.7 + 1 = 1.7 s, and btn7 starts at 1 + 0.2 = 1.2 s.
-        Invoke("nextbtnnsmove", 1f);
+        Invoke("nextbtnsmove", 1f);
     }
-    void nextbtnnsmove()
+    void nextbtnsmove()
     {
         iTween.MoveTo(btn7, iTween.Hash("y", 2.196f, "islocal", true, "delay", 0.2f, "time", 1f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
         iTween.MoveTo(btn8, iTween.Hash("y", 0.97f, "islocal", true, "delay", 0.3f, "time", 1f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
@@ -405,9 +405,9 @@ public int counter;
         iTween.MoveTo(btn11, iTween.Hash("y", -2.714f, "islocal", true, "delay", 0.6f, "time", 1f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
         // Only btn12 carries the callback, so btn7 becomes active only once every button in the
         // second column has arrived.
-        iTween.MoveTo(btn12, iTween.Hash("y", -3.992f, "islocal", true, "delay", 0.7f, "time", 1f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none, "oncomplete", "nextfunction123123", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(btn12, iTween.Hash("y", -3.992f, "islocal", true, "delay", 0.7f, "time", 1f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none, "oncomplete", "nextbtn7", "oncompletetarget", this.gameObject));
     }
-    void nextfunction123123()
+    void nextbtn7()
     {
         btn7.GetComponent<tk2dButton>().enabled = true;
         btn7.AddComponent<ScaleBtnEffect12>();
@@ -455,9 +455,9 @@ public int counter;
         injection.SetActive(false);
         finalparticles.Play();
         finalsound.Play();
-        Invoke("nextbns8", 2f);
+        Invoke("nextbtn8", 2f);
     }
-    void nextbns8()
+    void nextbtn8()
     {
         btn8.GetComponent<tk2dButton>().enabled = true;
         btn8.AddComponent<ScaleBtnEffect12>();
@@ -492,9 +492,9 @@ public int counter;
     //-----------brush---------
     public void brushremove()
     {
-        Invoke("destroysobjects", 1.2f);
+        Invoke("destroybrush", 1.2f);
     }
-    void destroysobjects()
+    void destroybrush()
     {
         Destroy(brush);
         finalparticles.Play();
@@ -557,7 +557,7 @@ public int counter;
         }
         // The 0.3 s delay lets the chosen plaster appear in its slot before the popup closes and
         // the move starts.
-        Invoke("nextfunction21", 0.3f);
+        Invoke("moveplaster", 0.3f);
     }
     void sunny2action()
     {
@@ -577,7 +577,7 @@ public int counter;
             mains2.SetActive(true);
             mains2.GetComponent<tk2dSprite>().SetSprite(mains2.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("chuangketie_02"));
         }
-        Invoke("nextfunction21", 0.3f);
+        Invoke("moveplaster", 0.3f);
     }
     void sunny3action()
     {
@@ -597,7 +597,7 @@ public int counter;
             mains2.SetActive(true);
             mains2.GetComponent<tk2dSprite>().SetSprite(mains2.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("chuangketie_03"));
         }
-        Invoke("nextfunction21", 0.3f);
+        Invoke("moveplaster", 0.3f);
     }
     void sunny4action()
     {
@@ -617,7 +617,7 @@ public int counter;
             mains2.SetActive(true);
             mains2.GetComponent<tk2dSprite>().SetSprite(mains2.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("chuangketie_04"));
         }
-        Invoke("nextfunction21", 0.3f);
+        Invoke("moveplaster", 0.3f);
     }
     void sunny5action()
     {
@@ -637,7 +637,7 @@ public int counter;
             mains2.SetActive(true);
             mains2.GetComponent<tk2dSprite>().SetSprite(mains2.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("chuangketie_05"));
         }
-        Invoke("nextfunction21", 0.3f);
+        Invoke("moveplaster", 0.3f);
     }
     void sunny6action()
     {
@@ -657,7 +657,7 @@ public int counter;
             mains2.SetActive(true);
             mains2.GetComponent<tk2dSprite>().SetSprite(mains2.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("chuangketie_06"));
         }
-        Invoke("nextfunction21", 0.3f);
+        Invoke("moveplaster", 0.3f);
     }
     void sunny7action()
     {
@@ -677,7 +677,7 @@ public int counter;
             mains2.SetActive(true);
             mains2.GetComponent<tk2dSprite>().SetSprite(mains2.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("chuangketie_07"));
         }
-        Invoke("nextfunction21", 0.3f);
+        Invoke("moveplaster", 0.3f);
     }
     void sunny8action()
     {
@@ -697,7 +697,7 @@ public int counter;
             mains2.SetActive(true);
             mains2.GetComponent<tk2dSprite>().SetSprite(mains2.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("chuangketie_08"));
         }
-        Invoke("nextfunction21", 0.3f);
+        Invoke("moveplaster", 0.3f);
     }
     void sunny9action()
     {
@@ -717,13 +717,13 @@ public int counter;
             mains2.SetActive(true);
             mains2.GetComponent<tk2dSprite>().SetSprite(mains2.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("chuangketie_09"));
         }
-            Invoke("nextfunction21", 0.3f);
+            Invoke("moveplaster", 0.3f);
     }
     /// <summary>
     /// Every branch uses the same counter that the sunny action just raised, so the plaster that
     /// was just picked is the one that moves to its own spot on the patient.
     /// </summary>
-    void nextfunction21()
+    void moveplaster()
     {
         popup.SetActive(false);
         clock.SetActive(true);
@@ -784,10 +784,10 @@ public int counter;
             finishparticles2.Play();
             finalparticles.Play();
             finalsound.Play();
-            Invoke("btn111", 2f);
+            Invoke("nextbtn10", 2f);
         }
     }
-    void btn111()
+    void nextbtn10()
     {
         btn10.GetComponent<tk2dButton>().enabled = true;
         btn10.AddComponent<ScaleBtnEffect12>();
@@ -833,9 +833,9 @@ public int counter;
         tube.SetActive(false);
         finalparticles.Play();
         finalsound.Play();
-        Invoke("nextbtn23213", 2f);
+        Invoke("nextbtn11", 2f);
     }
-    void nextbtn23213()
+    void nextbtn11()
     {
         btn11.GetComponent<tk2dButton>().enabled = true;
         btn11.AddComponent<ScaleBtnEffect12>();
@@ -865,16 +865,16 @@ public int counter;
         btn11.transform.localScale = new Vector2(0.9f, 0.9f);
         mcamera.SetActive(true);
         xraysound.Play();
-        StartCoroutine(animations123());
+        StartCoroutine(boneanim());
         indicationss.SetActive(false);
-        Invoke("stopdrip123", 3.4f);
+        Invoke("stopxray", 3.4f);
     }
     /// <summary>
     /// Each cycle lasts 0.34 + 0.34 = 0.68 s and then starts a new copy of itself. check11 is read
     /// only at the start of a cycle, so the bone may flash once more after the flag is set;
-    /// stopdrip123 hides the bone again for that reason.
+    /// stopxray hides the bone again for that reason.
     /// </summary>
-    IEnumerator animations123()
+    IEnumerator boneanim()
     {
         if (!GameManager.Instance.check11)
         {
@@ -883,16 +883,16 @@ public int counter;
             yield return new WaitForSeconds(0.34f);
             bone.SetActive(false);
 
-            StartCoroutine(animations123());
+            StartCoroutine(boneanim());
         }
     }
 
 	/// <summary>
 	/// This runs 3.4 s after the X-ray starts, which is about five flashing cycles of 0.68 s each.
 	/// </summary>
-	void stopdrip123()
+	void stopxray()
     {
-        // The check11 flag ends the flashing loop in animations123, which reads it before each
+        // The check11 flag ends the flashing loop in boneanim, which reads it before each
         // cycle. Start never resets it, so unless code elsewhere clears it, a second X-ray in the
         // same session shows no flashing.
         GameManager.Instance.check11 = true;
@@ -900,9 +900,9 @@ public int counter;
         xraysound.Stop();
         mcamera.SetActive(false);
    
-        Invoke("lastbtnss", 2f);
+        Invoke("nextbtn12", 2f);
     }
-    void lastbtnss()
+    void nextbtn12()
     {
         btn12.GetComponent<tk2dButton>().enabled = true;
         btn12.AddComponent<ScaleBtnEffect12>();
@@ -990,10 +990,10 @@ public int counter;
         // GameObject.Find returns only active objects, so the clock object must be active before
         // this runs; every caller sets clock active first.
         GameObject.Find("needle").transform.localRotation = Quaternion.Euler(0, 0, 346.38f);
-        iTween.RotateTo(GameObject.Find("needle"), iTween.Hash("z", -360f, "islocal", true, "delay", 0.2f, "speed", 70f, "easeType", iTween.EaseType.easeInOutSine, "looptype", iTween.LoopType.none, "oncomplete", "nextfunction1231313", "oncompletetarget", this.gameObject));
+        iTween.RotateTo(GameObject.Find("needle"), iTween.Hash("z", -360f, "islocal", true, "delay", 0.2f, "speed", 70f, "easeType", iTween.EaseType.easeInOutSine, "looptype", iTween.LoopType.none, "oncomplete", "stopclock", "oncompletetarget", this.gameObject));
         GameObject.Find("clocksound").GetComponent<AudioSource>().Play();
     }
-    void nextfunction1231313()
+    void stopclock()
     {
         // The tween is stopped and removed so that the next start begins from a fresh rotation.
         iTween.Stop(GameObject.Find("needle"));

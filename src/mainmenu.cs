@@ -15,8 +15,8 @@ public GameObject playbtn;
 	// Use this for initialization
 	void Start () 
 	{
-		// oncompletetarget sends nextfunction to this object instead of the car.
-		iTween.MoveTo(car, iTween.Hash("x",-0.14f,"islocal",true,"time",1.7,"easeType",iTween.EaseType.easeOutBack,"oncomplete","nextfunction","oncompletetarget",gameObject));
+		// oncompletetarget sends cararrived to this object instead of the car.
+		iTween.MoveTo(car, iTween.Hash("x",-0.14f,"islocal",true,"time",1.7,"easeType",iTween.EaseType.easeOutBack,"oncomplete","cararrived","oncompletetarget",gameObject));
 		StartCoroutine(lightsanim());
 		
 	}
@@ -31,18 +31,18 @@ public GameObject playbtn;
 		shining.SetActive(true);
 		StartCoroutine(lightsanim());
 	}
-	void nextfunction()
+	void cararrived()
 	{
 		iTween.Stop(tyre);
 		iTween.Stop(tyre1);
 		iTween.ScaleTo(title1, iTween.Hash("x",1f,"y",1f,"islocal",true,"delay",0.5f,"time",1.7,"easeType",iTween.EaseType.easeOutBack));
-		iTween.MoveTo(playbtn, iTween.Hash("x",2.25f,"islocal",true,"delay",0.7f,"time",1.7,"easeType",iTween.EaseType.easeOutBack,"oncomplete","nextfunction123","oncompletetarget",gameObject));
+		iTween.MoveTo(playbtn, iTween.Hash("x",2.25f,"islocal",true,"delay",0.7f,"time",1.7,"easeType",iTween.EaseType.easeOutBack,"oncomplete","playbtnarrived","oncompletetarget",gameObject));
 
 	}
 	/// <summary>
 	/// The tweens are added only once the play button has finished sliding to x 2.25.
 	/// </summary>
-	void nextfunction123()
+	void playbtnarrived()
 	{
 		title1.AddComponent<PlayButtonTween>();
 		playbtn.AddComponent<PlayButtonTween>();

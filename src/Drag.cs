@@ -137,7 +137,6 @@ public class Drag : MonoBehaviour {
 	void OnMouseDrag () {
 		Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		Vector3 curPosition = Camera.main.ScreenToWorldPoint(position) + offset;
-		Vector3 p = Camera.main.ScreenToWorldPoint(position);
 		// Frame1 still raises move events but never follows the cursor.
 		if(gameObject.transform.name != "Frame1"){
 		gameObject.transform.position = curPosition;
@@ -154,8 +153,6 @@ public class Drag : MonoBehaviour {
 	/// </summary>
 	void OnMouseUp() {
 
-		Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		Vector3 curPosition = Camera.main.ScreenToWorldPoint(position);
 
 		Cursor.visible = true;
 		gameObject.transform.position = setPosOnUP;

@@ -219,8 +219,6 @@ public class Drag1 : MonoBehaviour {
 	/// </summary>
 	void OnMouseUp() {
 		
-		Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		Vector3 curPosition = Camera.main.ScreenToWorldPoint(position);
 		
 		Cursor.visible = true;
 		gameObject.transform.position = setPosOnUP;

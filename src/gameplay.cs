@@ -1,6 +1,4 @@
 using System.Collections;
-using System.Collections.Generic;
-using UnityEngine.Advertisements;
 using UnityEngine;
 
 public class gameplay : MonoBehaviour

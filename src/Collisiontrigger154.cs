@@ -161,7 +161,7 @@ public class Collisiontrigger154 : MonoBehaviour {
 
 			other1=other.gameObject;
 			Destroy(other1.GetComponent<ScaleBtnEffect12>());
-			// i counts items placed so far; i must be 2 for Pin8 to be called.
+			// i counts items placed so far; i must be 2 for ointmentdone to be called.
 			GameManager.Instance.i+=1;
 			Destroy(other1.GetComponent<DDrag>());
 			other.gameObject.transform.GetChild(0).transform.localScale=new Vector2(0f,0f);
@@ -178,7 +178,7 @@ public class Collisiontrigger154 : MonoBehaviour {
 			if(GameManager.Instance.i==2)
 			{
 				iTween.ScaleTo(other.gameObject, iTween.Hash("x",0f,  "y",0f, "islocal",true,"delay",0.3f, "time",1.4f, "easeType", iTween.EaseType.easeOutExpo));
-				GameObject.Find("gameplay").GetComponent<gameplay>().Pin8();
+				GameObject.Find("gameplay").GetComponent<gameplay>().ointmentdone();
 
 			}
 

@@ -421,7 +421,7 @@ public class DDrag : MonoBehaviour
 														// show.
 														iTween.ScaleTo(GameObject.Find("tablet"),iTween.Hash("x",0f,"y",0f,"time",1f,"delay",.3f,"easetype",iTween.EaseType.linear));
 							GameObject.Find("ClickSound").GetComponent<AudioSource>().Play();
-							GameObject.Find("gameplay").GetComponent<gameplay>().item1placing1();
+							GameObject.Find("gameplay").GetComponent<gameplay>().tabletplaced();
 							
 						}
 					}

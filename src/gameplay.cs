@@ -229,7 +229,7 @@ public int counter;
         indicationss.SetActive(false);
     }
     //---------tablets----
-    public void item1placing1()
+    public void tabletplaced()
     {
         Invoke("tabletsdone", 1.2f);
     }
@@ -826,7 +826,7 @@ public int counter;
     /// This is public and called from outside when the ointment tube reaches its target; the p1 and
     /// p2 colliders enabled in btn10action are the places it can be dropped.
     /// </summary>
-    public void Pin8()
+    public void ointmentdone()
     {
         tube.SetActive(false);
         finalparticles.Play();

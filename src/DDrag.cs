@@ -458,7 +458,7 @@ public class DDrag : MonoBehaviour
 							if (GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("colour1").GetComponent<tk2dSprite>();
-								sprite.color = new Color(1, 1, 1, GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 								
 								
 								// The isPlaying guards stop the sound and particles from
@@ -525,7 +525,7 @@ public class DDrag : MonoBehaviour
 								tk2dSprite sprite = GameObject.Find("mud1").GetComponent<tk2dSprite>();
 								// Fades mud1 by 0.005 per frame, the same rate as the shower, so
 								// one region takes about 180 frames from full alpha.
-								sprite.color = new Color(1, 1, 1, GameObject.Find("mud1").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 								
 								
 								if (!GameObject.Find("brushsound1").GetComponent<AudioSource>().isPlaying)
@@ -581,7 +581,7 @@ public class DDrag : MonoBehaviour
 							if (GameObject.Find("mud2").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("mud2").GetComponent<tk2dSprite>();
-								sprite.color = new Color(1, 1, 1, GameObject.Find("mud2").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 								
 								
 								if (!GameObject.Find("brushsound1").GetComponent<AudioSource>().isPlaying)
@@ -631,7 +631,7 @@ public class DDrag : MonoBehaviour
 							if (GameObject.Find("mud3").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("mud3").GetComponent<tk2dSprite>();
-								sprite.color = new Color(1, 1, 1, GameObject.Find("mud3").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 								
 								
 								if (!GameObject.Find("brushsound1").GetComponent<AudioSource>().isPlaying)
@@ -694,7 +694,7 @@ public class DDrag : MonoBehaviour
 								if (GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a > .1f)
 								{
 									tk2dSprite sprite = GameObject.Find("colour1").GetComponent<tk2dSprite>();
-									sprite.color = new Color(1, 1, 1, GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a - 0.005f);
+									sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 									if (!GameObject.Find("showersound").GetComponent<AudioSource>().isPlaying)
 									{
 										GameObject.Find("showersound").GetComponent<AudioSource>().Play();
@@ -748,7 +748,7 @@ public class DDrag : MonoBehaviour
 								if (GameObject.Find("colour2").GetComponent<tk2dSprite>().color.a > .1f)
 								{
 									tk2dSprite sprite = GameObject.Find("colour2").GetComponent<tk2dSprite>();
-									sprite.color = new Color(1, 1, 1, GameObject.Find("colour2").GetComponent<tk2dSprite>().color.a - 0.005f);
+									sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 									if (!GameObject.Find("BLOWERSOUND").GetComponent<AudioSource>().isPlaying)
 									{
 										GameObject.Find("BLOWERSOUND").GetComponent<AudioSource>().Play();
@@ -809,7 +809,7 @@ public class DDrag : MonoBehaviour
 									if (GameObject.Find("b1").GetComponent<tk2dSprite>().color.a > .1f)
 									{
 										tk2dSprite sprite = GameObject.Find("b1").GetComponent<tk2dSprite>();
-										sprite.color = new Color(1, 1, 1, GameObject.Find("b1").GetComponent<tk2dSprite>().color.a - 0.005f);
+										sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 									}
 									
 								}
@@ -818,7 +818,7 @@ public class DDrag : MonoBehaviour
 									if (GameObject.Find("b2").GetComponent<tk2dSprite>().color.a > .1f)
 									{
 										tk2dSprite sprite = GameObject.Find("b2").GetComponent<tk2dSprite>();
-										sprite.color = new Color(1, 1, 1, GameObject.Find("b2").GetComponent<tk2dSprite>().color.a - 0.005f);
+										sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 									}
 									
 								}
@@ -827,7 +827,7 @@ public class DDrag : MonoBehaviour
 									if (GameObject.Find("b3").GetComponent<tk2dSprite>().color.a > .1f)
 									{
 										tk2dSprite sprite = GameObject.Find("b3").GetComponent<tk2dSprite>();
-										sprite.color = new Color(1, 1, 1, GameObject.Find("b3").GetComponent<tk2dSprite>().color.a - 0.005f);
+										sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 									}
 									
 								}
@@ -836,7 +836,7 @@ public class DDrag : MonoBehaviour
 									if (GameObject.Find("b4").GetComponent<tk2dSprite>().color.a > .1f)
 									{
 										tk2dSprite sprite = GameObject.Find("b4").GetComponent<tk2dSprite>();
-										sprite.color = new Color(1, 1, 1, GameObject.Find("b4").GetComponent<tk2dSprite>().color.a - 0.005f);
+										sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 									}
 									
 								}
@@ -946,9 +946,9 @@ public class DDrag : MonoBehaviour
 							// tracks b121 only if the two start at the same alpha.
 							if (GameObject.Find ("b121").GetComponent<tk2dSprite> ().color.a < .9f) {
 								tk2dSprite sprite = GameObject.Find ("b121").GetComponent<tk2dSprite> ();
-								sprite.color = new Color (1, 1, 1, GameObject.Find ("b121").GetComponent<tk2dSprite> ().color.a + 0.005f);
+								sprite.color = new Color (1, 1, 1, sprite.color.a + 0.005f);
 								tk2dSprite sprite1 = GameObject.Find ("b122").GetComponent<tk2dSprite> ();
-								sprite1.color = new Color (1, 1, 1, GameObject.Find ("b122").GetComponent<tk2dSprite> ().color.a + 0.005f);
+								sprite1.color = new Color (1, 1, 1, sprite1.color.a + 0.005f);
 								if (!GameObject.Find("machinesound1").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("machinesound1").GetComponent<AudioSource>().Play();
@@ -1116,11 +1116,11 @@ public class DDrag : MonoBehaviour
 							if (GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("colour1").GetComponent<tk2dSprite>();
-								sprite.color = new Color(1, 1, 1, GameObject.Find("colour1").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 								tk2dSprite sprite1 = GameObject.Find("mud").GetComponent<tk2dSprite>();
 								// At 0.05 per frame, mud reaches zero in about 20 frames. It keeps
 								// being decreased past zero until colour1 finishes.
-								sprite1.color = new Color(1, 1, 1, GameObject.Find("mud").GetComponent<tk2dSprite>().color.a - 0.05f);
+								sprite1.color = new Color(1, 1, 1, sprite1.color.a - 0.05f);
 								if (!GameObject.Find("brushsound").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("brushsound").GetComponent<AudioSource>().Play();
@@ -1173,9 +1173,9 @@ public class DDrag : MonoBehaviour
 							if (GameObject.Find("colour2").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("colour2").GetComponent<tk2dSprite>();
-								sprite.color = new Color(1, 1, 1, GameObject.Find("colour2").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 								tk2dSprite sprite1 = GameObject.Find("mud1").GetComponent<tk2dSprite>();
-								sprite1.color = new Color(1, 1, 1, GameObject.Find("mud1").GetComponent<tk2dSprite>().color.a - 0.05f);
+								sprite1.color = new Color(1, 1, 1, sprite1.color.a - 0.05f);
 								if (!GameObject.Find("brushsound").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("brushsound").GetComponent<AudioSource>().Play();
@@ -1229,7 +1229,7 @@ public class DDrag : MonoBehaviour
 							if (GameObject.Find("bg1").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("bg1").GetComponent<tk2dSprite>();
-								sprite.color = new Color(1, 1, 1, GameObject.Find("bg1").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 								if (!GameObject.Find("brushsound1").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("brushsound1").GetComponent<AudioSource>().Play();
@@ -1272,7 +1272,7 @@ public class DDrag : MonoBehaviour
 							if (GameObject.Find("stop12").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("stop12").GetComponent<tk2dSprite>();
-								sprite.color = new Color(1, 1, 1, GameObject.Find("stop12").GetComponent<tk2dSprite>().color.a - 0.005f);
+								sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 								if (!GameObject.Find("brushsound1").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("brushsound1").GetComponent<AudioSource>().Play();
@@ -1327,7 +1327,7 @@ public class DDrag : MonoBehaviour
 								tk2dSprite sprite = GameObject.Find("h2").GetComponent<tk2dSprite>();
 								// Hair fades at 0.05 per frame. At that rate h2 goes from 1 to 0.1
 								// in about 18 frames.
-								sprite.color = new Color(1, 1, 1, GameObject.Find("h2").GetComponent<tk2dSprite>().color.a - 0.05f);
+								sprite.color = new Color(1, 1, 1, sprite.color.a - 0.05f);
 								if (!GameObject.Find("twisorsound").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("twisorsound").GetComponent<AudioSource>().Play();
@@ -1379,7 +1379,7 @@ public class DDrag : MonoBehaviour
 							if (GameObject.Find("h1").GetComponent<tk2dSprite>().color.a > .1f)
 							{
 								tk2dSprite sprite = GameObject.Find("h1").GetComponent<tk2dSprite>();
-								sprite.color = new Color(1, 1, 1, GameObject.Find("h1").GetComponent<tk2dSprite>().color.a - 0.05f);
+								sprite.color = new Color(1, 1, 1, sprite.color.a - 0.05f);
 								if (!GameObject.Find("twisorsound").GetComponent<AudioSource>().isPlaying)
 								{
 									GameObject.Find("twisorsound").GetComponent<AudioSource>().Play();
@@ -1574,22 +1574,22 @@ public class DDrag : MonoBehaviour
 								if (GameObject.Find("spot1").GetComponent<tk2dSprite>().color.a > .1f)
 								{
 									tk2dSprite sprite = GameObject.Find("spot1").GetComponent<tk2dSprite>();
-									sprite.color = new Color(1, 1, 1, GameObject.Find("spot1").GetComponent<tk2dSprite>().color.a - 0.001f);
+									sprite.color = new Color(1, 1, 1, sprite.color.a - 0.001f);
 								}
 								if (GameObject.Find("spot3").GetComponent<tk2dSprite>().color.a > .1f)
 								{
 									tk2dSprite sprite = GameObject.Find("spot3").GetComponent<tk2dSprite>();
-									sprite.color = new Color(1, 1, 1, GameObject.Find("spot3").GetComponent<tk2dSprite>().color.a - 0.001f);
+									sprite.color = new Color(1, 1, 1, sprite.color.a - 0.001f);
 								}
 								if (GameObject.Find("spot2").GetComponent<tk2dSprite>().color.a > .1f)
 								{
 									tk2dSprite sprite = GameObject.Find("spot2").GetComponent<tk2dSprite>();
-									sprite.color = new Color(1, 1, 1, GameObject.Find("spot2").GetComponent<tk2dSprite>().color.a - 0.009f);
+									sprite.color = new Color(1, 1, 1, sprite.color.a - 0.009f);
 								}
 								if (GameObject.Find("spot").GetComponent<tk2dSprite>().color.a > .1f)
 								{
 									tk2dSprite sprite = GameObject.Find("spot").GetComponent<tk2dSprite>();
-									sprite.color = new Color(1, 1, 1, GameObject.Find("spot").GetComponent<tk2dSprite>().color.a - 0.005f);
+									sprite.color = new Color(1, 1, 1, sprite.color.a - 0.005f);
 									if (!GameObject.Find("brushsound").GetComponent<AudioSource>().isPlaying)
 									{
 										GameObject.Find("brushsound").GetComponent<AudioSource>().Play();

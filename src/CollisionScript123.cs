@@ -242,8 +242,8 @@ public class CollisionScript123 : MonoBehaviour {
 			Invoke("resetpicker", 1.5f);
 			// While one stick is held, no other stick can trigger. The tray branch turns their
 			// colliders back on.
-			foreach (GameObject str in insect) {
-				str.GetComponent<BoxCollider2D>().enabled=false;
+			foreach (GameObject stick in insect) {
+				stick.GetComponent<BoxCollider2D>().enabled=false;
 			}
 		}
 		// Tray hit. Disabling the tray collider makes each delivery count once until the stick
@@ -270,8 +270,8 @@ public class CollisionScript123 : MonoBehaviour {
 				iTween.MoveTo(GameObject.Find("c4"),iTween.Hash("x",0.2797544f,"y",0.38f,"time",0.3f,"islocal",true,"delay",0.2f,"easetype",iTween.EaseType.easeInBack));
 				
 			}
-			foreach (GameObject str in insect) {
-				str.GetComponent<BoxCollider2D>().enabled=true;
+			foreach (GameObject stick in insect) {
+				stick.GetComponent<BoxCollider2D>().enabled=true;
 			}
 			GameObject.Find("picker").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("picker").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("open"));
 		// After the third stick the picker is removed and gameplay is told through destroypicker.

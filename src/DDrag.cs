@@ -44,9 +44,9 @@ public class DDrag : MonoBehaviour
 	/// </summary>
 	void dragdisable()
 	{
-		foreach (GameObject foo in insect)
+		foreach (GameObject item in insect)
 		{
-			foo.gameObject.GetComponent<tk2dSprite> ().SortingOrder = 21;
+			item.GetComponent<tk2dSprite> ().SortingOrder = 21;
 		}
 	}
 	/// <summary>
